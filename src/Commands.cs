@@ -25,10 +25,8 @@ using System.IO;
 using System.Windows.Forms;
 using AcadExtensions;
 using System.Reflection;
-using Autodesk.AutoCAD.DatabaseServices.Filters;
 using System.Linq;
 using iutility;
-using IxdeRoELDialogMgd;
 using System.Configuration;
 using System.Xml;
 namespace DalbeLor
@@ -460,16 +458,17 @@ namespace DalbeLor
 
         /// <summary>
         /// Hooks a newly created document: LISP tracking, the point monitor, cable capture on
-        /// append, and the command-end and command-cancel flushes. ed now refers to this document's
-        /// editor.
+        /// append and modification of its database, and the command-end and command-cancel
+        /// flushes. ed now refers to this document's editor.
         /// </summary>
         private void DocumentManager_DocumentCreated(object sender, DocumentCollectionEventArgs e)
         {
             e.Document.LispWillStart += new LispWillStartEventHandler(MdiActiveDocument_LispWillStart);
             ed = e.Document.Editor;
             ed.PointMonitor += Ed_PointMonitor;
-            AcadDb.Database database = Application.DocumentManager.MdiActiveDocument.Database;
+            AcadDb.Database database = e.Document.Database;
             database.ObjectAppended += new ObjectEventHandler(acDB_ObjectAppended);
+            database.ObjectModified += new ObjectEventHandler(acDB_ObjectModified);
             e.Document.CommandEnded += Document_CommandEnded;
             e.Document.CommandCancelled += Document_CommandCancelled;
         }

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using iutility;
-using Autodesk.AutoCAD.Internal;
 
 namespace DalbeLor
 {

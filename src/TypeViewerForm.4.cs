@@ -360,10 +360,11 @@ namespace DalbeLor
                 }
                 if ((listSizes.SelectedItems.Count == 0)) return;
                
-                // SubItems[1] holds the size as '<dims>-<count>', where dims is the width in 2D
+                // SubItems[1] holds the size as '<dims>-<count>' (GetSubItemFirst leaves out the
+                // " (n)" of a repeat), where dims is the width in 2D
                 // and '<width>x<height>' in 3D. For example, 2D "300-2" gives width 300 and count
                 // 2, and 3D "300x60-2" gives width 300, height 60 and count 2.
-                string[] dimensions = listSizes.SelectedItems[0].SubItems[1].Text.Split('-');
+                string[] dimensions = listSizes.SelectedItems[0].GetSubItemFirst().Split('-');
                 
                 string type = listSizes.SelectedItems[0].SubItems[2].Text;
 
@@ -482,7 +483,7 @@ namespace DalbeLor
                 }
 
                 string type = listSizesC3DR.SelectedItems[0].SubItems[2].Text;
-                string dia = listSizesC3DR.SelectedItems[0].SubItems[1].Text;
+                string dia = listSizesC3DR.SelectedItems[0].GetSubItemFirst();
                 // The diameter comes from SubItems[1] and the type from SubItems[2], so "110" and
                 // "X" send (c:c3dpipearg 110 "X").
                 Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dpipearg  " + dia + " \"" + type + "\") ", true, false, false);
@@ -505,7 +506,7 @@ namespace DalbeLor
                     // Box sizes are '<length>x<width>x<height>', so "600x400x200" sends 600 400
                     // 200 followed by the two quoted type texts. Fewer than three parts throws,
                     // and the parts are not trimmed.
-                    string[] dimensions = listSizesC3D.SelectedItems[0].SubItems[1].Text.Split('x');
+                    string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
 
                     string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
@@ -531,7 +532,7 @@ namespace DalbeLor
                     if ((listSizesC3D.SelectedItems.Count == 0)) return;
                     // Cylinder sizes are '<diameter>x<height>', so "150x300" sends diameter 150
                     // and height 300 to c3dcylinderarg.
-                    string[] dimensions = listSizesC3D.SelectedItems[0].SubItems[1].Text.Split('x');
+                    string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
                     string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
@@ -550,7 +551,7 @@ namespace DalbeLor
                     }
                     if ((listSizesC3D.SelectedItems.Count == 0)) return;
                     // Uses the same box size layout as index 2 but calls c3dboxargf.
-                    string[] dimensions = listSizesC3D.SelectedItems[0].SubItems[1].Text.Split('x');
+                    string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
                     string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
@@ -573,7 +574,7 @@ namespace DalbeLor
                     }
                     if ((listSizesC3D.SelectedItems.Count == 0)) return;
                     // Uses the same cylinder size layout as index 3 but calls c3dcylinderargf.
-                    string[] dimensions = listSizesC3D.SelectedItems[0].SubItems[1].Text.Split('x');
+                    string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
 
                     string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;

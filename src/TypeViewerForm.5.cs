@@ -17,11 +17,9 @@ using IxdeRoELCsBrxMgd;
 using iutility;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 

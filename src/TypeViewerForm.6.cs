@@ -107,14 +107,14 @@ namespace DalbeLor
                     if (radioButton2D.Checked)
                     {
                         // A 2D row keeps 'width - scale' in column 1, so the text before the dash
-                        // is the width: '300 - 50' gives '300 ', with the trailing space kept. An
-                        // fbk row has the width alone, which is copied whole.
+                        // is the width: '300 - 50' gives '300', trimmed so that OK stores the size
+                        // as it was. An fbk row has the width alone, which is copied whole.
                         frmlm.txtLadderWidth.Text = PaletteType.ToLower() == "fbk"
-                            ? itemm.SubItems[1].Text
-                            : itemm.SubItems[1].Text.Split('-')[0];
-                        // The text after the dash is the scale, so '300 - 50' gives ' 50', with
-                        // the leading space. fbk rows have no scale, so the box is left empty.
-                        frmlm.txtLadderScale.Text = PaletteType.ToLower() == "fbk" ? "" : itemm.SubItems[1].Text.Split('-')[1];
+                            ? itemm.GetSubItemFirst()
+                            : itemm.GetSubItemFirst().Split('-')[0].Trim();
+                        // The text after the dash is the scale, so '300 - 50' gives '50'. fbk rows
+                        // have no scale, so the box is left empty.
+                        frmlm.txtLadderScale.Text = PaletteType.ToLower() == "fbk" ? "" : itemm.GetSubItemFirst().Split('-')[1].Trim();
                         // In 2D, column 2 holds the justification alone, so it is copied without
                         // splitting.
                         frmlm.cmbJustification.Text = itemm.SubItems[2].Text;
@@ -122,9 +122,9 @@ namespace DalbeLor
                     else
                     {
                         // A 3D row keeps 'widthxthickness - scale' in column 1, so '300x60 - 50'
-                        // gives width '300' and scale ' 50'.
-                        frmlm.txtLadderWidth.Text = itemm.SubItems[1].Text.Split('x')[0];
-                        frmlm.txtLadderScale.Text = PaletteType.ToLower() == "fbk" ? "" : itemm.SubItems[1].Text.Split('-')[1];
+                        // gives width '300' and scale '50'.
+                        frmlm.txtLadderWidth.Text = itemm.GetSubItemFirst().Split('x')[0];
+                        frmlm.txtLadderScale.Text = PaletteType.ToLower() == "fbk" ? "" : itemm.GetSubItemFirst().Split('-')[1].Trim();
                         // In 3D, column 2 holds 'justification-3D position'. Only the part before
                         // the dash goes to the 2D justification box.
                         frmlm.cmbJustification.Text = itemm.SubItems[2].Text.Split('-')[0];
@@ -134,12 +134,12 @@ namespace DalbeLor
                     // option is on.
                     if (radioButton3D.Checked)
                     {
-                        // Non-fbk rows go '300x60 - 50' → '300x60 ' → '60 ', dropping the scale
+                        // Non-fbk rows go '300x60 - 50' → '300x60 ' → '60', dropping the scale
                         // before taking the part after the 'x'. fbk rows go straight from '300x60'
                         // to '60'.
                         frmlm.txtLadderThickness.Text = PaletteType.ToLower() == "fbk"
-                            ? itemm.SubItems[1].Text.Split('x')[1]
-                            : itemm.SubItems[1].Text.Split('-')[0].Split('x')[1];
+                            ? itemm.GetSubItemFirst().Split('x')[1]
+                            : itemm.GetSubItemFirst().Split('-')[0].Split('x')[1].Trim();
                         frmlm.radioButton3D.Checked = true;
                         frmlm.txtLadderThickness.Enabled = true;
                         // The part of column 2 after the dash is the 3D position, so 'A-B' gives

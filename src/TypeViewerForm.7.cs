@@ -15,7 +15,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
@@ -211,7 +210,7 @@ namespace DalbeLor
 							try
 							{
 								var component3D6 = new Component3D();
-								component3D6.List = GblVal.listsizesranna3d.Select(v => v.ItemString).ToList();
+								component3D6.List = GblVal.listsizestrade3d.Select(v => v.ItemString).ToList();
 								component3D6.Drawmode = "3d";
 								component3D6.ComponentType = "tradstege";
 								Cursor = Cursors.Arrow;

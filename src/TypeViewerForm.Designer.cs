@@ -1317,6 +1317,7 @@ namespace DalbeLor
             this.listSizes.DragDrop += new System.Windows.Forms.DragEventHandler(this.listSizes_DragDrop);
             this.listSizes.DoubleClick += new System.EventHandler(this.listSizes_DoubleClick);
             this.listSizes.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listSizes_MouseUp);
+            this.listSizes.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listSizes_MouseDown);
             // 
             // SerialNo
             // 
@@ -1467,6 +1468,7 @@ namespace DalbeLor
             this.listSizesC3DR.DragDrop += new System.Windows.Forms.DragEventHandler(this.listSizesC3DR_DragDrop);
             this.listSizesC3DR.DoubleClick += new System.EventHandler(this.listSizesC3DR_DoubleClick);
             this.listSizesC3DR.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listSizesC3DR_MouseUp);
+            this.listSizesC3DR.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listSizes_MouseDown);
             // 
             // columnHeader6
             // 
@@ -1514,6 +1516,7 @@ namespace DalbeLor
             this.listSizesC3D.DragDrop += new System.Windows.Forms.DragEventHandler(this.listSizesC3D_DragDrop);
             this.listSizesC3D.DoubleClick += new System.EventHandler(this.listSizesC3D_DoubleClick);
             this.listSizesC3D.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listSizesC3D_MouseUp);
+            this.listSizesC3D.MouseDown += new System.Windows.Forms.MouseEventHandler(this.listSizes_MouseDown);
             // 
             // columnHeader1
             // 

@@ -7,7 +7,8 @@
  * trailing decimal zeros from each number, rebuild a canonical item string, skip case-insensitive
  * duplicates, number new entries from one, and call the matching Load method once per batch. The
  * constructor for a family should run before its Add method, since that is where the target lists
- * are created.
+ * are created. The Mod variants, used to save as new and to merge an import, store the strings the
+ * same way but add an entry even when an equal one is listed, and reload through LoadItems…Mod.
  */
 using System;
 using System.Collections.Generic;
@@ -21,10 +22,8 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Colors;
 
 using Autodesk.AutoCAD.Windows;
-using PropertyDataGrid;
 
 namespace DalbeLor
 {
@@ -337,13 +336,13 @@ namespace DalbeLor
         /// skipped when "600x300x200:A:B" is already listed, even though the raw text differs.
         /// Duplicates within one batch are also caught, because earlier strings are already added.
         /// </summary>
-        public void AddItemsLvBox(List<string> lstsizes)
+        public void AddItemsLvBox(List<string> lstsizes, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
                 iutility.ComponentItem existing = iutility.GblVal.listsizesbox3d.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                if (existing == null)
+                if (existing == null || mod)
                 {
                     // Only the first field is split on 'x'. Position is field 1 and the
                     // description is the last field, so any extra middle fields are dropped from
@@ -365,7 +364,7 @@ namespace DalbeLor
                         ItemString = assemble
                     };
                     var dt = iutility.GblVal.listsizesbox3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null)
+                    if (dt == null || mod)
                     {
                         // The sequence number is the 1-based position at append time, so a list
                         // that already holds three entries gives the new item 4.
@@ -375,20 +374,20 @@ namespace DalbeLor
                 }
             }
             // Runs once after the whole batch, also when lstsizes is empty.
-            LoadItemsBox();
+            if (mod) LoadItemsBoxMod(); else LoadItemsBox();
         }
 
         /// <summary>
         /// Same parsing and duplicate rules as AddItemsLvBox, but reads and writes listsizesbox3df
         /// and refreshes through LoadItemsBoxf.
         /// </summary>
-        public void AddItemsLvBoxf(List<string> lstsizes)
+        public void AddItemsLvBoxf(List<string> lstsizes, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
                 iutility.ComponentItem existing = iutility.GblVal.listsizesbox3df.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                if (existing == null)
+                if (existing == null || mod)
                 {
                     string[] splStr = lstsizes[i].Split(':')[0].Split('x');
                     string hgt = splStr[0].Contains(".") ? splStr[0].Trim().TrimEnd('0').TrimEnd('.') : splStr[0];
@@ -403,27 +402,27 @@ namespace DalbeLor
                         ItemString = assemble
                     };
                     var dt = iutility.GblVal.listsizesbox3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null)
+                    if (dt == null || mod)
                     {
                         item1.SequenceNumber = iutility.GblVal.listsizesbox3df.Count + 1;
                         iutility.GblVal.listsizesbox3df.Add(item1);
                     }
                 }
             }
-            LoadItemsBoxf();
+            if (mod) LoadItemsBoxModf(); else LoadItemsBoxf();
         }
 
         /// <summary>
         /// Cylinder sizes carry two numbers, "OxI:position:description", normalised like box sizes.
         /// For example, "110.0x90.50:P:D" is stored as "110x90.5:P:D" with Dimension "110x90.5".
         /// </summary>
-        public void AddItemsLvCyl(List<string> lstsizes)
+        public void AddItemsLvCyl(List<string> lstsizes, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
                 var existing = iutility.GblVal.listsizescyl3d.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                if (existing == null)
+                if (existing == null || mod)
                 {
                     string[] splStr = lstsizes[i].Split(':')[0].Split('x');
                     string outD = splStr[0].Contains(".") ? splStr[0].Trim().TrimEnd('0').TrimEnd('.') : splStr[0];
@@ -437,26 +436,26 @@ namespace DalbeLor
                         ItemString = assemble
                     };
                     var dt = iutility.GblVal.listsizescyl3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null)
+                    if (dt == null || mod)
                     {
                         item1.SequenceNumber = iutility.GblVal.listsizescyl3d.Count + 1;
                         iutility.GblVal.listsizescyl3d.Add(item1);
                     }
                 }
             }
-            LoadItemsCyl();
+            if (mod) LoadItemsCylMod(); else LoadItemsCyl();
         }
 
         /// <summary>
         /// Same as AddItemsLvCyl, but targets listsizescyl3df and LoadItemsCylf.
         /// </summary>
-        public void AddItemsLvCylf(List<string> lstsizes)
+        public void AddItemsLvCylf(List<string> lstsizes, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
                 var existing = iutility.GblVal.listsizescyl3df.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                if (existing == null)
+                if (existing == null || mod)
                 {
                     string[] splStr = lstsizes[i].Split(':')[0].Split('x');
                     string outD = splStr[0].Contains(".") ? splStr[0].Trim().TrimEnd('0').TrimEnd('.') : splStr[0];
@@ -470,14 +469,14 @@ namespace DalbeLor
                         ItemString = assemble
                     };
                     var dt = iutility.GblVal.listsizescyl3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null)
+                    if (dt == null || mod)
                     {
                         item1.SequenceNumber = iutility.GblVal.listsizescyl3df.Count + 1;
                         iutility.GblVal.listsizescyl3df.Add(item1);
                     }
                 }
             }
-            LoadItemsCylf();
+            if (mod) LoadItemsCylModf(); else LoadItemsCylf();
         }
 
         /// <summary>
@@ -486,13 +485,13 @@ namespace DalbeLor
         /// and ItemString "32:desc". A string without a colon uses the whole text for both size and
         /// description.
         /// </summary>
-        public void AddItemsLvPipe(List<string> lstsizes)
+        public void AddItemsLvPipe(List<string> lstsizes, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
                 iutility.ComponentItem existing = iutility.GblVal.listsizespipe3d.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                if (existing == null)
+                if (existing == null || mod)
                 {
                     string spl = lstsizes[i].Split(':').First();
                     string wid = spl.Contains(".") ? spl.Trim().TrimEnd('0').TrimEnd('.') : spl;
@@ -504,14 +503,14 @@ namespace DalbeLor
                         ItemString = assemble
                     };
                     var dt = iutility.GblVal.listsizespipe3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null)
+                    if (dt == null || mod)
                     {
                         item1.SequenceNumber = iutility.GblVal.listsizespipe3d.Count + 1;
                         iutility.GblVal.listsizespipe3d.Add(item1);
                     }
                 }
             }
-            LoadItemsPipe();
+            if (mod) LoadItemsPipeMod(); else LoadItemsPipe();
         }
 
 
@@ -522,7 +521,7 @@ namespace DalbeLor
         /// add a position, "size:alignment:mode:position:description"; fewer fields throw. Target
         /// lists are picked per string, so one batch can mix 2D and 3D entries.
         /// </summary>
-        public void AddItemsLv(List<string> lstsizes, string type)
+        public void AddItemsLv(List<string> lstsizes, string type, bool mod = false)
         {
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
@@ -586,7 +585,7 @@ namespace DalbeLor
                     // Checks the raw string first. The normalised string is checked again below,
                     // since trimming can turn a new-looking string into one already stored.
                     iutility.ComponentItem existing = lstSizes2d.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                    if (existing == null)
+                    if (existing == null || mod)
                     {
                         string id = "";
                         string od = "";
@@ -625,7 +624,7 @@ namespace DalbeLor
                             ItemString = assemble
                         };
                         var dt = lstSizes2d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                        if (dt == null)
+                        if (dt == null || mod)
                         {
                             item1.SequenceNumber = lstSizes2d.Count + 1;
                             lstSizes2d.Add(item1);
@@ -635,7 +634,7 @@ namespace DalbeLor
                 else
                 {
                     iutility.ComponentItem existing = lstSizes3d.Where(v => v.ItemString.ToLower() == lstsizes[i].ToLower()).FirstOrDefault();
-                    if (existing == null)
+                    if (existing == null || mod)
                     {
                         string assemble;
                         string[] splArr;
@@ -680,7 +679,7 @@ namespace DalbeLor
                             Beskrivning = lstsizes[i].Split(':')[4],
                             ItemString = assemble
                         };
-                        if (itemX == null)
+                        if (itemX == null || mod)
                         {
                             // Numbering is per target list, so the 2D and 3D lists and the two FBK
                             // variants count independently.
@@ -741,7 +740,50 @@ namespace DalbeLor
             }
             // Called once after all strings are processed, as the other Add methods do with their
             // own Load method.
-            LoadItems();
+            if (mod) LoadItemsMod(); else LoadItems();
+        }
+
+        /// <summary>
+        /// Adds to the lists of this palette's own PaletteType.
+        /// </summary>
+        public void AddItemsLv(List<string> lstsizes)
+        {
+            AddItemsLv(lstsizes, PaletteType);
+        }
+
+        public void AddItemsLvMod(List<string> lstsizes)
+        {
+            AddItemsLv(lstsizes, PaletteType, true);
+        }
+
+        public void AddItemsLvMod(List<string> lstsizes, string type)
+        {
+            AddItemsLv(lstsizes, type, true);
+        }
+
+        public void AddItemsLvPipeMod(List<string> lstsizes)
+        {
+            AddItemsLvPipe(lstsizes, true);
+        }
+
+        public void AddItemsLvBoxMod(List<string> lstsizes)
+        {
+            AddItemsLvBox(lstsizes, true);
+        }
+
+        public void AddItemsLvBoxModf(List<string> lstsizes)
+        {
+            AddItemsLvBoxf(lstsizes, true);
+        }
+
+        public void AddItemsLvCylMod(List<string> lstsizes)
+        {
+            AddItemsLvCyl(lstsizes, true);
+        }
+
+        public void AddItemsLvCylModf(List<string> lstsizes)
+        {
+            AddItemsLvCylf(lstsizes, true);
         }
     }
 }
