@@ -93,6 +93,13 @@ namespace AcadHost
 
         public void Load(string dllPath) => OnUi(() =>
         {
+            string dir = Path.GetDirectoryName(Path.GetFullPath(dllPath));
+            // Like NETLOAD, the plug-in's own folder serves the assemblies it brings along.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = Path.Combine(dir, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             Assembly asm = Assembly.LoadFrom(Path.GetFullPath(dllPath));
             Type[] types = asm.GetExportedTypes();
             foreach (Type t in types)

@@ -78,6 +78,7 @@ namespace eiutility.Tests
             foreach (FieldInfo f in typeof(GblVal).GetFields().Where(f => f.FieldType == typeof(List<ComponentItem>)))
                 ((List<ComponentItem>)f.GetValue(null)).Clear();
             Messages.Clear();
+            lock (answers) answers.Clear();
             Host.TakeLog();
         }
 

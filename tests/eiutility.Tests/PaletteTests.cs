@@ -268,12 +268,11 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J19_J20_export_writes_the_chosen_kinds_and_import_reads_them_back()
+        public void J19_export_writes_the_chosen_kinds_to_one_file()
         {
             f.Host.Run("(addLadderSize \"300 - 50:Center:2D:a\")");
             f.Host.Run("(addpipeSize \"32:PVC\")");
             string file = Path.Combine(f.DataDir, "export-" + Guid.NewGuid().ToString("N") + ".xml");
-            TypeViewerForm ladder = Show("LadderPalette");
             f.Answer(form =>
             {
                 var export = ((Form1)form).listToExport;
@@ -281,15 +280,25 @@ namespace eiutility.Tests
                 export.SetItemChecked(export.Items.IndexOf("Rör"), true);
                 form.DialogResult = DialogResult.OK;
             }, f.File(file), f.Box(DialogResult.OK));
-            f.Click(ladder, "exportToolStripMenuItem");
+            f.Click(Show("LadderPalette"), "exportToolStripMenuItem");
             Assert.Equal("Export genomförd", f.Messages.Last());
             Component3DList written = GblVal.DeserialiseObject<Component3DList>(file);
-            Assert.Equal(new[] { "stege/2d", "c3dpipe/3d" }, written.Components.Select(c => c.ComponentType + "/" + c.Drawmode));
+            Assert.Equal(new[] { "stege/2d/300 - 50:Center:2D:a", "c3dpipe/3d/32:PVC" }, written.Components.Select(c => c.ComponentType + "/" + c.Drawmode + "/" + string.Join(",", c.List)));
+        }
 
-            f.Reset();
+        [Fact]
+        public void J20_import_adds_with_yes_and_adds_repeats_with_no()
+        {
+            string file = Path.Combine(f.DataDir, "import-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<Component3DList><Components>" +
+                "<Component3D><ComponentType>fbk2</ComponentType><Drawmode>2d</Drawmode><List><string>400:Center:2D:typ2</string></List></Component3D>" +
+                "<Component3D><ComponentType>c3dpipe</ComponentType><Drawmode>3d</Drawmode><List><string>32.0:PVC</string></List></Component3D></Components></Component3DList>");
+            TypeViewerForm ladder = Show("LadderPalette");
             f.Answer(f.File(file), f.Box(DialogResult.Yes), f.Box(DialogResult.OK));
             f.Click(ladder, "importToolStripMenuItem");
-            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Strings(GblVal.listsizes2d));
+            f.Answer(f.File(file), f.Box(DialogResult.Yes), f.Box(DialogResult.OK));
+            f.Click(ladder, "importToolStripMenuItem");
+            Assert.Equal(new[] { "400:Center:2D:typ2" }, Strings(GblVal.listsizesfbk2dtyp2));
             Assert.Equal(new[] { "32:PVC" }, Strings(GblVal.listsizespipe3d));
             Assert.Equal("Import utförd", f.Messages.Last());
 
