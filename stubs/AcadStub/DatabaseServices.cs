@@ -215,7 +215,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public event ObjectEventHandler ObjectModified;
 
         internal IEnumerable<Entity> Entities => ModelSpace.Entities;
-        internal bool Contains(ObjectId id) => objects.ContainsKey(id);
 
         internal void Register(DBObject obj)
         {
@@ -231,16 +230,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return obj;
         }
 
-        // Undoes an append (an aborted transaction).
-        internal void Remove(DBObject obj)
-        {
-            objects.Remove(obj.ObjectId);
-            if (obj is Entity e && ModelSpace.Entities.Remove(e) && LastEntity == e.ObjectId)
-                LastEntity = ModelSpace.Entities.Count > 0 ? ModelSpace.Entities[ModelSpace.Entities.Count - 1].ObjectId : ObjectId.Null;
-            obj.Database = null;
-            obj.ObjectId = ObjectId.Null;
-        }
-
         internal void RaiseAppended(DBObject obj) => ObjectAppended?.Invoke(this, new ObjectEventArgs(obj));
         internal void RaiseModified(DBObject obj) => ObjectModified?.Invoke(this, new ObjectEventArgs(obj));
     }
@@ -253,11 +242,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased) => db.Open(id);
     }
 
+    // Plain: what the code opens and appends is in the database at once; Commit and Dispose keep it.
     public sealed class Transaction : IDisposable
     {
         readonly Database db;
-        readonly List<DBObject> added = new List<DBObject>();
-        bool finished;
 
         internal Transaction(Database db) { this.db = db; }
 
@@ -266,16 +254,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void AddNewlyCreatedDBObject(DBObject obj, bool add)
         {
             if (obj.Database != db) throw new AcException(ErrorStatus.NotInDatabase);
-            if (add) added.Add(obj); else added.Remove(obj);
         }
 
-        public void Commit() { finished = true; }
+        public void Commit() { }
 
-        // Disposing without Commit aborts: objects added to this transaction leave the database again.
-        public void Dispose()
-        {
-            if (!finished) foreach (DBObject o in added) db.Remove(o);
-            finished = true;
-        }
+        public void Dispose() { }
     }
 }

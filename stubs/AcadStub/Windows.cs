@@ -86,18 +86,11 @@ namespace Autodesk.AutoCAD.Windows
             PaletteActivated?.Invoke(this, new PaletteActivatedEventArgs(palette, previous));
         }
 
-        // Puts the window against the docked edge of the screen's working area.
+        // Docked left, the window stands against the left edge of the screen's working area.
         void Place()
         {
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
-            Size size = window.Size;
-            switch (dock)
-            {
-                case DockSides.Left: window.Bounds = new Rectangle(area.Left, area.Top, size.Width, area.Height); break;
-                case DockSides.Right: window.Bounds = new Rectangle(area.Right - size.Width, area.Top, size.Width, area.Height); break;
-                case DockSides.Top: window.Bounds = new Rectangle(area.Left, area.Top, area.Width, size.Height); break;
-                case DockSides.Bottom: window.Bounds = new Rectangle(area.Left, area.Bottom - size.Height, area.Width, size.Height); break;
-            }
+            if (dock == DockSides.Left) window.Bounds = new Rectangle(area.Left, area.Top, window.Width, area.Height);
         }
     }
 }

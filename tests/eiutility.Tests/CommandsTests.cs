@@ -18,10 +18,6 @@ namespace eiutility.Tests
         readonly HostFixture f;
         public CommandsTests(HostFixture fixture) { f = fixture; f.Reset(); }
 
-        static PaletteSet PalSet => (PaletteSet)typeof(Commands).GetField("m_PalSet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-
-        static string[] Strings(List<ComponentItem> list) => list.Select(i => i.ItemString).ToArray();
-
         void WriteComponents(string xml) => File.WriteAllText(Path.Combine(f.DataDir, "components.xml"), xml);
 
         List<DBObject> Appended(System.Action run)
@@ -43,9 +39,9 @@ namespace eiutility.Tests
                 "</Components></Component3DList>");
             f.Host.OnUi(() => f.Commands.Initialize());
             Assert.Equal(f.DataDir, GblVal.AppPath);
-            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Ui.Strings(GblVal.listsizes2d));
             Assert.Equal("2d", GblVal.listsizes2d[0].DrawMode);
-            Assert.Equal(new[] { "32:PVC" }, Strings(GblVal.listsizespipe3d));
+            Assert.Equal(new[] { "32:PVC" }, Ui.Strings(GblVal.listsizespipe3d));
         }
 
         [Fact]
@@ -63,7 +59,7 @@ namespace eiutility.Tests
             WriteComponents("<Component3DList><Components><Component3D><ComponentType>okänd</ComponentType><Drawmode>2d</Drawmode><List><string>x:y</string></List></Component3D>" +
                 "<Component3D><ComponentType>fbk2</ComponentType><Drawmode>3d</Drawmode><List><string>60x100:Center:3D:Överkant:typ2</string></List></Component3D></Components></Component3DList>");
             f.Host.OnUi(() => f.Commands.Initialize());
-            Assert.Equal(new[] { "60x100:Center:3D:Överkant:typ2" }, Strings(GblVal.listsizesfbk3dtyp2));
+            Assert.Equal(new[] { "60x100:Center:3D:Överkant:typ2" }, Ui.Strings(GblVal.listsizesfbk3dtyp2));
             Assert.Empty(GblVal.listsizesfbk3d);
         }
 
@@ -77,16 +73,16 @@ namespace eiutility.Tests
 
             f.Reset();
             f.Host.OnUi(() => f.Commands.Initialize());
-            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Strings(GblVal.listsizes2d));
-            Assert.Equal(new[] { "110x90:Center:hål" }, Strings(GblVal.listsizescyl3df));
+            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Ui.Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "110x90:Center:hål" }, Ui.Strings(GblVal.listsizescyl3df));
         }
 
         [Fact]
         public void J3_C3D_shows_six_palettes_docked_left()
         {
             f.Host.Run("C3D");
-            Assert.Equal(new[] { "Stege", "Ränna", "Trådstege", "FBK", "Rör", "ELdetaljer" }, PalSet.Cast<Palette>().Select(p => p.Name));
-            Assert.True(f.Host.OnUi(() => PalSet.Visible));
+            Assert.Equal(new[] { "Stege", "Ränna", "Trådstege", "FBK", "Rör", "ELdetaljer" }, Ui.PalSet.Cast<Palette>().Select(p => p.Name));
+            Assert.True(f.Host.OnUi(() => Ui.PalSet.Visible));
             Form window = f.Host.OnUi(() => Application.OpenForms.Cast<Form>().First(w => w.Text == "IxdeRo 3D"));
             Assert.Equal(Screen.PrimaryScreen.WorkingArea.Left, f.Host.OnUi(() => window.Left));
         }
@@ -96,7 +92,7 @@ namespace eiutility.Tests
         {
             TypeViewerForm ranna = f.Palette("RannaPalette");
             GblVal.listsizesranna2d.Add(new ComponentItem { ItemString = "200 - 60:Center:2D:ny" });
-            f.Host.OnUi(() => PalSet.Activate(1));
+            f.Host.OnUi(() => Ui.PalSet.Activate(1));
             Assert.Equal(new[] { "200 - 60|Center|ny" }, f.Rows(ranna.List("listSizes")));
         }
 
@@ -106,8 +102,8 @@ namespace eiutility.Tests
             f.Host.OnUi(() => Ui.Get<RadioButton>(f.Palette("LadderPalette"), "radioButton2D").Checked = true);
             f.Host.Run("(addLadderSize \"300.0 - 50:Center:2D:a\" \"60x200.0 - 3000.00:Vänster:3D:Överkant:b\")");
             f.Host.Run("(addLadderSize '(\"300 - 50:Center:2D:a\" \"300.00 - 50:Center:2D:a\"))");
-            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Strings(GblVal.listsizes2d));
-            Assert.Equal(new[] { "60x200 - 3000:Vänster:3D:Överkant:b" }, Strings(GblVal.listsizes3d));
+            Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Ui.Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "60x200 - 3000:Vänster:3D:Överkant:b" }, Ui.Strings(GblVal.listsizes3d));
             Assert.Equal(new[] { "300 - 50|Center|a" }, f.Rows(f.Palette("LadderPalette").List("listSizes")));
         }
 
@@ -117,11 +113,11 @@ namespace eiutility.Tests
             f.Host.Run("(addLadderSizeRanna \"200 - 60:Center:2D:r\")");
             f.Host.Run("(addLadderSizeTrade \"100x60 - 3000:Höger:3D:Center:t\")");
             f.Host.Run("(addLadderSizeFbk \"400:Center:2D:typ1\" \"400:Center:2D:fbk typ2\" \"60.0x100:Center:3D:Överkant:TYP2\")");
-            Assert.Equal(new[] { "200 - 60:Center:2D:r" }, Strings(GblVal.listsizesranna2d));
-            Assert.Equal(new[] { "100x60 - 3000:Höger:3D:Center:t" }, Strings(GblVal.listsizestrade3d));
-            Assert.Equal(new[] { "400:Center:2D:typ1" }, Strings(GblVal.listsizesfbk2d));
-            Assert.Equal(new[] { "400:Center:2D:fbk typ2" }, Strings(GblVal.listsizesfbk2dtyp2));
-            Assert.Equal(new[] { "60x100:Center:3D:Överkant:TYP2" }, Strings(GblVal.listsizesfbk3dtyp2));
+            Assert.Equal(new[] { "200 - 60:Center:2D:r" }, Ui.Strings(GblVal.listsizesranna2d));
+            Assert.Equal(new[] { "100x60 - 3000:Höger:3D:Center:t" }, Ui.Strings(GblVal.listsizestrade3d));
+            Assert.Equal(new[] { "400:Center:2D:typ1" }, Ui.Strings(GblVal.listsizesfbk2d));
+            Assert.Equal(new[] { "400:Center:2D:fbk typ2" }, Ui.Strings(GblVal.listsizesfbk2dtyp2));
+            Assert.Equal(new[] { "60x100:Center:3D:Överkant:TYP2" }, Ui.Strings(GblVal.listsizesfbk3dtyp2));
         }
 
         [Fact]
@@ -137,15 +133,15 @@ namespace eiutility.Tests
             Assert.Equal(0, f.Host.OnUi(() => el.listComponents.SelectedIndex));
             f.Host.Run("(addCylSizef \"50x60:Center:hål\")");
             Assert.Equal(new[] { "50x60|Center|hål" }, f.Rows(el.List("listSizesC3D")));
-            Assert.Equal(new[] { "110x90.5:Center:rund" }, Strings(GblVal.listsizescyl3d));
-            Assert.Equal(new[] { "10x20x30:Center:hål" }, Strings(GblVal.listsizesbox3df));
+            Assert.Equal(new[] { "110x90.5:Center:rund" }, Ui.Strings(GblVal.listsizescyl3d));
+            Assert.Equal(new[] { "10x20x30:Center:hål" }, Ui.Strings(GblVal.listsizesbox3df));
         }
 
         [Fact]
         public void J7_addpipeSize_fills_the_Ror_palette()
         {
             f.Host.Run("(addpipeSize \"32.00:PVC\" \"40\")");
-            Assert.Equal(new[] { "32:PVC", "40:40" }, Strings(GblVal.listsizespipe3d));
+            Assert.Equal(new[] { "32:PVC", "40:40" }, Ui.Strings(GblVal.listsizespipe3d));
             Assert.Equal(new[] { "32|PVC", "40|40" }, f.Rows(f.Palette("PipePalette").List("listSizesC3DR")));
         }
 

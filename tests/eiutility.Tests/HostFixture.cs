@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AcadHost;
+using Autodesk.AutoCAD.Windows;
 using DalbeLor;
 using iutility;
 using Xunit;
@@ -103,6 +104,11 @@ namespace eiutility.Tests
                 if (field != null) return (T)field.GetValue(owner);
             }
         }
+
+        public static PaletteSet PalSet => (PaletteSet)typeof(Commands).GetField("m_PalSet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+        /// <summary>A size list's item strings in the order the palette shows them.</summary>
+        public static string[] Strings(List<ComponentItem> list) => list.OrderBy(i => i.SequenceNumber).Select(i => i.ItemString).ToArray();
 
         public static TypeViewerForm Palette(this HostFixture f, string field)
         {

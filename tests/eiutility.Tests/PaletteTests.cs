@@ -25,14 +25,11 @@ namespace eiutility.Tests
         TypeViewerForm Show(string field)
         {
             TypeViewerForm palette = f.Palette(field);
-            var set = (PaletteSet)typeof(Commands).GetField("m_PalSet", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            f.Host.OnUi(() => set.Activate(Array.IndexOf(Fields, field)));
+            f.Host.OnUi(() => Ui.PalSet.Activate(Array.IndexOf(Fields, field)));
             return palette;
         }
 
         void Check(RadioButton radio) => f.Host.OnUi(() => radio.Checked = true);
-
-        static string[] Strings(List<ComponentItem> list) => list.OrderBy(i => i.SequenceNumber).Select(i => i.ItemString).ToArray();
 
         TypeViewerForm Ladder(params string[] sizes)
         {
@@ -93,7 +90,7 @@ namespace eiutility.Tests
             f.Answer(fill, fill);
             f.Click(ladder, "toolStripMenuItemAddManual");
             f.Click(ladder, "toolStripMenuItemAddManual");
-            Assert.Equal(new[] { "300.5 - 1:Center:2D:d" }, Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "300.5 - 1:Center:2D:d" }, Ui.Strings(GblVal.listsizes2d));
             Assert.Equal(new[] { "frmAddManual", "frmAddManual" }, f.Messages);
         }
 
@@ -113,7 +110,7 @@ namespace eiutility.Tests
                 form.DialogResult = DialogResult.OK;
             });
             f.Click(fbk, "toolStripMenuItemAddManual");
-            Assert.Equal(new[] { "400x60:Höger:3D:Överkant:typ2" }, Strings(GblVal.listsizesfbk3dtyp2));
+            Assert.Equal(new[] { "400x60:Höger:3D:Överkant:typ2" }, Ui.Strings(GblVal.listsizesfbk3dtyp2));
 
             TypeViewerForm pipe = Show("PipePalette");
             f.Answer(form =>
@@ -123,7 +120,7 @@ namespace eiutility.Tests
                 form.DialogResult = DialogResult.OK;
             });
             f.Click(pipe, "toolStripMenuItemAddManual");
-            Assert.Equal(new[] { "25:PVC" }, Strings(GblVal.listsizespipe3d));
+            Assert.Equal(new[] { "25:PVC" }, Ui.Strings(GblVal.listsizespipe3d));
 
             TypeViewerForm el = Show("ElcomponentsPalette");
             f.Host.OnUi(() => el.listComponents.SelectedIndex = 0);
@@ -137,7 +134,7 @@ namespace eiutility.Tests
                 form.DialogResult = DialogResult.OK;
             });
             f.Click(el, "toolStripMenuItemAddManual");
-            Assert.Equal(new[] { "1200x600x400.5:Center:hål" }, Strings(GblVal.listsizesbox3df));
+            Assert.Equal(new[] { "1200x600x400.5:Center:hål" }, Ui.Strings(GblVal.listsizesbox3df));
 
             f.Host.OnUi(() => el.listComponents.SelectedIndex = 3);
             f.Answer(form =>
@@ -149,7 +146,7 @@ namespace eiutility.Tests
                 form.DialogResult = DialogResult.Retry;
             });
             f.Click(el, "toolStripMenuItemAddManual");
-            Assert.Equal(new[] { "150x300:Center:rund" }, Strings(GblVal.listsizescyl3d));
+            Assert.Equal(new[] { "150x300:Center:rund" }, Ui.Strings(GblVal.listsizescyl3d));
         }
 
         [Fact]
@@ -204,7 +201,7 @@ namespace eiutility.Tests
                 form.DialogResult = DialogResult.OK;
             });
             f.Click(el, "toolStripMenuItemModify");
-            Assert.Equal(new[] { "600x400x200:Center:a", "600x400x250:Center:a" }, Strings(GblVal.listsizesbox3d));
+            Assert.Equal(new[] { "600x400x200:Center:a", "600x400x250:Center:a" }, Ui.Strings(GblVal.listsizesbox3d));
         }
 
         [Fact]
@@ -219,7 +216,7 @@ namespace eiutility.Tests
             Assert.Equal(2, GblVal.listsizes2d.Count);
             f.Answer(f.Box(DialogResult.Yes));
             f.Click(ladder, "toolStripMenuItemDelete");
-            Assert.Equal(new[] { "400 - 50:Center:2D:b" }, Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "400 - 50:Center:2D:b" }, Ui.Strings(GblVal.listsizes2d));
             Assert.Equal(new[] { "Systeminstallningen", "Systeminstallningen" }, f.Messages);
 
             f.Click(ladder, "toolStripMenuItemDelete");
@@ -298,13 +295,13 @@ namespace eiutility.Tests
             f.Click(ladder, "importToolStripMenuItem");
             f.Answer(f.File(file), f.Box(DialogResult.Yes), f.Box(DialogResult.OK));
             f.Click(ladder, "importToolStripMenuItem");
-            Assert.Equal(new[] { "400:Center:2D:typ2" }, Strings(GblVal.listsizesfbk2dtyp2));
-            Assert.Equal(new[] { "32:PVC" }, Strings(GblVal.listsizespipe3d));
+            Assert.Equal(new[] { "400:Center:2D:typ2" }, Ui.Strings(GblVal.listsizesfbk2dtyp2));
+            Assert.Equal(new[] { "32:PVC" }, Ui.Strings(GblVal.listsizespipe3d));
             Assert.Equal("Import utförd", f.Messages.Last());
 
             f.Answer(f.File(file), f.Box(DialogResult.No), f.Box(DialogResult.OK));
             f.Click(ladder, "importToolStripMenuItem");
-            Assert.Equal(new[] { "32:PVC", "32:PVC" }, Strings(GblVal.listsizespipe3d));
+            Assert.Equal(new[] { "32:PVC", "32:PVC" }, Ui.Strings(GblVal.listsizespipe3d));
         }
 
         [Fact]
@@ -340,10 +337,10 @@ namespace eiutility.Tests
             f.Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
             string[] first = shown();
             Assert.Contains(string.Join(",", first), new[] { "1000 - 50,300 - 50,60 - 50", "60 - 50,300 - 50,1000 - 50" });
-            Assert.Equal(first, Strings(GblVal.listsizes2d).Select(s => s.Split(':')[0]));
+            Assert.Equal(first, Ui.Strings(GblVal.listsizes2d).Select(s => s.Split(':')[0]));
             f.Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
             Assert.Equal(Enumerable.Reverse(first), shown());
-            Assert.Equal(Enumerable.Reverse(first), Strings(GblVal.listsizes2d).Select(s => s.Split(':')[0]));
+            Assert.Equal(Enumerable.Reverse(first), Ui.Strings(GblVal.listsizes2d).Select(s => s.Split(':')[0]));
         }
 
         [Fact]
@@ -357,7 +354,7 @@ namespace eiutility.Tests
                 var args = new DragEventArgs(new DataObject(list.Items[0]), 0, target.X, target.Y, DragDropEffects.Move, DragDropEffects.Move);
                 list.GetType().GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { args });
             });
-            Assert.Equal(new[] { "400 - 50:Center:2D:b", "500 - 50:Center:2D:c", "300 - 50:Center:2D:a" }, Strings(GblVal.listsizes2d));
+            Assert.Equal(new[] { "400 - 50:Center:2D:b", "500 - 50:Center:2D:c", "300 - 50:Center:2D:a" }, Ui.Strings(GblVal.listsizes2d));
         }
 
         [Fact]
