@@ -39,8 +39,8 @@ namespace DalbeLor
     public class Commands : IExtensionApplication
     {
         /// <summary>
-        /// Shared by all instances, but each constructor call replaces it with a new set and hooks
-        /// the activation handler on that new set.
+        /// Shared by all instances: the first constructor call creates the set and hooks the
+        /// activation handler, so the instances AutoCAD creates per document show one set.
         /// </summary>
         private static PaletteSet m_PalSet;
         /// <summary>
@@ -69,21 +69,24 @@ namespace DalbeLor
         private Point3d pointFromMonitor;
         /// <summary>
         /// All six forms stay null until ViewType(bool) builds them together, the first time the
-        /// palette set has no palettes.
+        /// palette set has no palettes; like the set, they are shared by all instances.
         /// </summary>
-        private TypeViewerForm LadderPalette;
-        private TypeViewerForm RannaPalette;
-        private TypeViewerForm TradePalette;
-        private TypeViewerForm FBKPalette;
-        private TypeViewerForm PipePalette;
-        private TypeViewerForm ElcomponentsPalette;
+        private static TypeViewerForm LadderPalette;
+        private static TypeViewerForm RannaPalette;
+        private static TypeViewerForm TradePalette;
+        private static TypeViewerForm FBKPalette;
+        private static TypeViewerForm PipePalette;
+        private static TypeViewerForm ElcomponentsPalette;
 
         public Commands()
         {
-            // The string is the palette set's title; the activation handler is attached once per
-            // constructed set.
-            m_PalSet = new PaletteSet("IxdeRo 3D");
-            m_PalSet.PaletteActivated += M_PalSet_PaletteActivated;
+            // The string is the palette set's title; the set and its activation handler are made
+            // once, by the first instance.
+            if (m_PalSet == null)
+            {
+                m_PalSet = new PaletteSet("IxdeRo 3D");
+                m_PalSet.PaletteActivated += M_PalSet_PaletteActivated;
+            }
         }
 
         /// <summary>
@@ -124,45 +127,6 @@ namespace DalbeLor
             {
                 if (PipePalette != null)
                     PipePalette.TypeViewerForm_Load();
-            }
-        }
-        /// <summary>
-        /// The finalizer disposes any form that ViewType created and clears its field; fields that
-        /// are still null are skipped.
-        /// </summary>
-        ~Commands()
-        {
-
-            if (LadderPalette != null)
-            {
-                LadderPalette.Dispose();
-                LadderPalette = null;
-            }
-            if (RannaPalette != null)
-            {
-                RannaPalette.Dispose();
-                RannaPalette = null;
-            }
-            if (TradePalette != null)
-            {
-                TradePalette.Dispose();
-                TradePalette = null;
-            }
-            if (FBKPalette != null)
-            {
-                FBKPalette.Dispose();
-                FBKPalette = null;
-            }
-            if (PipePalette != null)
-            {
-                PipePalette.Dispose();
-                PipePalette = null;
-            }
-
-            if (ElcomponentsPalette != null)
-            {
-                ElcomponentsPalette.Dispose();
-                ElcomponentsPalette = null;
             }
         }
         /// <summary>
@@ -264,8 +228,8 @@ namespace DalbeLor
 
         }
         /// <summary>
-        /// Runs once on load. It hooks LispWillStart and PointMonitor on the document that is
-        /// active at that moment; documents opened later are hooked in
+        /// Runs once on load. It hooks LispWillStart, PointMonitor and the cable capture on the
+        /// document that is active at that moment; documents opened later are hooked in
         /// DocumentManager_DocumentCreated. It then fills the GblVal lists that Terminate saves
         /// back.
         /// </summary>
@@ -278,6 +242,10 @@ namespace DalbeLor
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.DocumentCreated += DocumentManager_DocumentCreated;
             ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             ed.PointMonitor += Ed_PointMonitor;
+            ed.Document.Database.ObjectAppended += new ObjectEventHandler(acDB_ObjectAppended);
+            ed.Document.Database.ObjectModified += new ObjectEventHandler(acDB_ObjectModified);
+            ed.Document.CommandEnded += Document_CommandEnded;
+            ed.Document.CommandCancelled += Document_CommandCancelled;
 
             // The configuration read is the sibling assembly's: replacing the file name in this
             // assembly's full path turns "<dir>\eiutility.dll" into "<dir>\ixderoelui.dll", and
@@ -527,20 +495,27 @@ namespace DalbeLor
                         Autodesk.AutoCAD.DatabaseServices.Entity entity = null;
 
                         string[] XValues = new string[] { };
-                        if ((element.Value as Line) != null)
+                        // The stored objects were closed when their events ended, so each is opened
+                        // again to read its layer and length; the transaction ends before the
+                        // LISP calls below.
+                        using (Transaction tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
                         {
-                            entity = (element.Value as Line);
-                            // The three strings for a Line on layer "K1" with length 7.5 are
-                            // "SYSTEM:K1", "CABLE_LENGTH:7.50" and "EXTENDED_CABLE_LENGTH:0"; the
-                            // length format uses the current culture, so a comma may appear as the
-                            // decimal separator.
-                            XValues = new string[] { "SYSTEM:" + (entity as Line).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (element.Value as Line).Length), "EXTENDED_CABLE_LENGTH:0" };
-                        }
-                        else
-                            if ((element.Value as Polyline) != null)
-                        {
-                            entity = (element.Value as Polyline);
-                            XValues = new string[] { "SYSTEM:" + (entity as Polyline).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (element.Value as Polyline).Length), "EXTENDED_CABLE_LENGTH:0" };
+                            if ((element.Value as Line) != null)
+                            {
+                                entity = (Line)tr.GetObject((ObjectId)element.Key, OpenMode.ForRead);
+                                // The three strings for a Line on layer "K1" with length 7.5 are
+                                // "SYSTEM:K1", "CABLE_LENGTH:7.50" and "EXTENDED_CABLE_LENGTH:0"; the
+                                // length format uses the current culture, so a comma may appear as the
+                                // decimal separator.
+                                XValues = new string[] { "SYSTEM:" + (entity as Line).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Line).Length), "EXTENDED_CABLE_LENGTH:0" };
+                            }
+                            else
+                                if ((element.Value as Polyline) != null)
+                            {
+                                entity = (Polyline)tr.GetObject((ObjectId)element.Key, OpenMode.ForRead);
+                                XValues = new string[] { "SYSTEM:" + (entity as Polyline).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Polyline).Length), "EXTENDED_CABLE_LENGTH:0" };
+                            }
+                            tr.Commit();
                         }
 
                         // Application.Invoke calls the LISP function named by the first value; if
@@ -682,7 +657,8 @@ namespace DalbeLor
         /// ladder, tray, wire ladder, fbk and fbk2 list and one "3d" entry for each box, cylinder
         /// and pipe list. It then serialises the list to the components.xml that Initialize reads.
         /// The type strings must match those tested in Initialize for the lists to come back on the
-        /// next load. A null GblVal list makes its Select throw before the file is written.
+        /// next load. A null GblVal list makes its Select throw before the file is written. Last,
+        /// it disposes the palettes.
         /// </summary>
         public void Terminate()
         {
@@ -776,6 +752,40 @@ namespace DalbeLor
 
             // Unhooks only the editor held in ed, which is the last one assigned.
             ed.PointMonitor -= Ed_PointMonitor;
+            // The forms are shared by all instances and hosted in the palette set, so they are
+            // disposed here, on unload, and not by a finalizer on its own thread; fields that are
+            // still null are skipped.
+            if (LadderPalette != null)
+            {
+                LadderPalette.Dispose();
+                LadderPalette = null;
+            }
+            if (RannaPalette != null)
+            {
+                RannaPalette.Dispose();
+                RannaPalette = null;
+            }
+            if (TradePalette != null)
+            {
+                TradePalette.Dispose();
+                TradePalette = null;
+            }
+            if (FBKPalette != null)
+            {
+                FBKPalette.Dispose();
+                FBKPalette = null;
+            }
+            if (PipePalette != null)
+            {
+                PipePalette.Dispose();
+                PipePalette = null;
+            }
+
+            if (ElcomponentsPalette != null)
+            {
+                ElcomponentsPalette.Dispose();
+                ElcomponentsPalette = null;
+            }
         }
 
 
@@ -1342,22 +1352,20 @@ namespace DalbeLor
 
             ObjectId entId = ObjectId.Null;
             double number = 1.0;
-            // Argument errors are swallowed and the defaults are kept. An integer radius, as in
-            // (netdrawpipe ent 5), unboxes to something other than a double, so the cast throws
-            // after entId is set, and a pipe of radius 1.0 is drawn. With no arguments, entId
-            // stays Null, GetObject fails, and the outer catch returns 1.
+            // An integer radius, as in (netdrawpipe ent 5), is converted to a double. Missing or
+            // malformed arguments return 1 and draw nothing.
             try
             {
                 TypedValue[] data = rbfArgs.AsArray();
 
                 entId = (ObjectId)data[0].Value;
-                number = (double)data[1].Value;
+                number = Convert.ToDouble(data[1].Value);
 
 
             }
             catch (System.Exception)
             {
-
+                return 1;
             }
 
             Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
@@ -1383,8 +1391,8 @@ namespace DalbeLor
                     objs.Add(circle);
                     using (Region circleRegion = (Region)Region.CreateFromCurves(objs)[0])
                     {
-                            // If ExtrudeAlongPath throws, the solid is never appended and 1 is
-                            // returned, but the transaction below still commits, leaving the
+                            // If ExtrudeAlongPath throws, the solid is never appended but disposed,
+                            // and 1 is returned; the transaction below still commits, leaving the
                             // drawing unchanged.
                             Solid3d solid = new Solid3d();
                             
@@ -1399,6 +1407,7 @@ namespace DalbeLor
                             }
                             catch (System.Exception)
                             {
+                                solid.Dispose();
                                 returnvalue = 1;
                                 /////sometime invalid input error comes
                             }
@@ -1421,11 +1430,12 @@ namespace DalbeLor
             return returnvalue;
         }
         /// <summary>
-        /// LISP function exp: the interactive form of netdrawpipe. It prompts for the path and for
+        /// LISP function ExtrudeCircleAlongPath, named so that it leaves AutoLISP's own exp alone:
+        /// the interactive form of netdrawpipe. It prompts for the path and for
         /// a radius, then builds the same swept solid. Errors are written to the command line and
         /// no value is returned.
         /// </summary>
-        [LispFunction("exp")]
+        [LispFunction("ExtrudeCircleAlongPath")]
         public void ExtrudeCircleAlongPath_notused(ResultBuffer rbfArgs)
         {
             Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
@@ -1462,7 +1472,16 @@ namespace DalbeLor
                         using (Region circleRegion = (Region)Region.CreateFromCurves(objs)[0])
                         {
                             Solid3d solid = new Solid3d();
-                            solid.ExtrudeAlongPath(circleRegion, path, 0.0);
+                            try
+                            {
+                                solid.ExtrudeAlongPath(circleRegion, path, 0.0);
+                            }
+                            catch (System.Exception)
+                            {
+                                // A failed sweep leaves the solid outside the drawing.
+                                solid.Dispose();
+                                throw;
+                            }
                             BlockTableRecord space = (BlockTableRecord)tr.GetObject(db.CurrentSpaceId, OpenMode.ForWrite);
                             space.AppendEntity(solid);
                             tr.AddNewlyCreatedDBObject(solid, true);

@@ -226,7 +226,7 @@ namespace DalbeLor
                     pictureBoxranna3d.Visible = false;
                     pictureBoxTrade2D.Visible = true;
                     pictureBoxTrade3d.Visible = false;
-                    pictureBoxranna2D.BringToFront();
+                    pictureBoxTrade2D.BringToFront();
                     pictureBoxfbk2DTyp2.Visible = false;
                     pictureBoxfbktyp12D.Visible = false;
                     pictureBoxTyp13D.Visible = false;
@@ -353,7 +353,7 @@ namespace DalbeLor
                     pictureBoxranna3d.Visible = false;
                     pictureBoxTrade2D.Visible = false;
                     pictureBoxTrade3d.Visible = true;
-                    pictureBoxranna3d.BringToFront();
+                    pictureBoxTrade3d.BringToFront();
                     pictureBoxfbk2DTyp2.Visible = false;
                     pictureBoxfbktyp12D.Visible = false;
                     pictureBoxTyp13D.Visible = false;
@@ -396,6 +396,7 @@ namespace DalbeLor
                         pictureBoxfbktyp12D.Visible = false;
                         pictureBoxTyp13D.Visible = false;
                         pictureBoxTyp23D.Visible = true;
+                        pictureBoxTyp23D.BringToFront();
                     }
                     // Same rule as in 2D: when radioTyp1 is unchecked, the type 2 list is chosen.
                     if ((radioTyp1.Checked ? GblVal.listsizesfbk3d : GblVal.listsizesfbk3dtyp2).Count != 0)

@@ -58,6 +58,7 @@ namespace DalbeLor
                     Systeminstallningen s = new Systeminstallningen();
 
                     DialogResult result = s.ShowDialog();
+                    s.Dispose();
 
                     if (result == DialogResult.No)
                     {
@@ -205,6 +206,7 @@ namespace DalbeLor
                     Systeminstallningen s = new Systeminstallningen();
 
                     DialogResult result = s.ShowDialog();
+                    s.Dispose();
 
                     if (result == DialogResult.No)
                     {
@@ -259,6 +261,7 @@ namespace DalbeLor
                 Systeminstallningen s = new Systeminstallningen();
 
                 DialogResult result = s.ShowDialog();
+                s.Dispose();
 
                 if (result == DialogResult.No)
                 {

@@ -484,11 +484,10 @@ namespace DalbeLor
 						}
 						else if (component3D.ComponentType == "fbk" || component3D.ComponentType == "fbk2")
 						{
-							// Both fbk and fbk2 type keys go to the same fbk kind. The typ1/typ2
-							// distinction used on export is therefore not passed on to AddItemsLv
-							// here.
-							if (dialogResult == DialogResult.No) AddItemsLvMod(component3D.List, "fbk");
-							else AddItemsLv(component3D.List, "fbk");
+							// The type key is passed on, so fbk2 sizes go to the typ2 lists whatever
+							// their descriptions say.
+							if (dialogResult == DialogResult.No) AddItemsLvMod(component3D.List, component3D.ComponentType);
+							else AddItemsLv(component3D.List, component3D.ComponentType);
 						}
 						else if (component3D.ComponentType == "c3dpipe")
 						{
@@ -551,8 +550,8 @@ namespace DalbeLor
 							}
 							else if (component3D2.ComponentType == "fbk" || component3D2.ComponentType == "fbk2")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, "fbk");
-								else AddItemsLv(component3D2.List, "fbk");
+								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, component3D2.ComponentType);
+								else AddItemsLv(component3D2.List, component3D2.ComponentType);
 							}
 							else if (component3D2.ComponentType == "c3dpipe")
 							{

@@ -276,6 +276,7 @@ namespace DalbeLor
             // The Cast works because the list was filled from a string array. Entries of any other
             // type would make it throw.
             checklist = checklb.CheckedItems.Cast<string>().ToList();
+            inputBox.Dispose();
 
             return result;
         }

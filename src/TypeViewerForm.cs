@@ -519,10 +519,13 @@ namespace DalbeLor
         /// each string is the draw mode: "2d" in any case goes to the 2D list, and any other value
         /// goes to the 3D list. 2D strings are "size:alignment:mode:description", and 3D strings
         /// add a position, "size:alignment:mode:position:description"; fewer fields throw. Target
-        /// lists are picked per string, so one batch can mix 2D and 3D entries.
+        /// lists are picked per string, so one batch can mix 2D and 3D entries. The type "fbk2",
+        /// given by an import, puts every string in the fbk typ2 lists.
         /// </summary>
         public void AddItemsLv(List<string> lstsizes, string type, bool mod = false)
         {
+            bool typ2 = type.ToLower() == "fbk2";
+            if (typ2) type = "fbk";
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
@@ -544,8 +547,8 @@ namespace DalbeLor
                 else if (type.ToLower() == "fbk")
                 {
                     // FBK keeps two lists per mode, chosen by whether the description (field 3 for
-                    // 2D) contains "typ2" in any case.
-                    if (lstsizes[i].Split(':')[3].ToLower().Contains("typ2"))
+                    // 2D) contains "typ2" in any case, or by an "fbk2" type.
+                    if (typ2 || lstsizes[i].Split(':')[3].ToLower().Contains("typ2"))
                         lstSizes2d = iutility.GblVal.listsizesfbk2dtyp2;
                     else
                         lstSizes2d = iutility.GblVal.listsizesfbk2d;
@@ -570,7 +573,7 @@ namespace DalbeLor
                     // whatever the mode.
                     if (mott.ToLower() == "3d")
                     {
-                        if (lstsizes[i].Split(':')[4].ToLower().Contains("typ2"))
+                        if (typ2 || lstsizes[i].Split(':')[4].ToLower().Contains("typ2"))
                             lstSizes3d = iutility.GblVal.listsizesfbk3dtyp2;
                         else
                             lstSizes3d = iutility.GblVal.listsizesfbk3d;
@@ -707,7 +710,7 @@ namespace DalbeLor
                     }
                     else if (type.ToLower() == "fbk")
                     {
-                        if (lstsizes[i].Split(':')[3].ToLower().Contains("typ2"))
+                        if (typ2 || lstsizes[i].Split(':')[3].ToLower().Contains("typ2"))
                             iutility.GblVal.listsizesfbk2dtyp2 = lstSizes2d;
                         else
                             iutility.GblVal.listsizesfbk2d = lstSizes2d;
@@ -729,7 +732,7 @@ namespace DalbeLor
                     }
                     else if (type.ToLower() == "fbk")
                     {
-                        if (lstsizes[i].Split(':')[4].ToLower().Contains("typ2"))
+                        if (typ2 || lstsizes[i].Split(':')[4].ToLower().Contains("typ2"))
                             iutility.GblVal.listsizesfbk3dtyp2 = lstSizes3d;
                         else
                             iutility.GblVal.listsizesfbk3d = lstSizes3d;

@@ -35,7 +35,7 @@ namespace AcadHost
         readonly StringBuilder log = new StringBuilder();          // the same, emptied by TakeLog
         readonly Dictionary<string, MethodInfo> commands = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, MethodInfo> lispFunctions = new Dictionary<string, MethodInfo>(StringComparer.OrdinalIgnoreCase);
-        readonly Dictionary<Type, object> instances = new Dictionary<Type, object>();
+        readonly Dictionary<(Document, Type), object> instances = new Dictionary<(Document, Type), object>();
         readonly List<IExtensionApplication> apps = new List<IExtensionApplication>();
         readonly Queue<string> sent = new Queue<string>();
         int depth;
@@ -110,7 +110,7 @@ namespace AcadHost
                 }
             foreach (Type t in types.Where(t => t.IsClass && !t.IsAbstract && typeof(IExtensionApplication).IsAssignableFrom(t)))
             {
-                var app = (IExtensionApplication)InstanceOf(t);
+                var app = (IExtensionApplication)Activator.CreateInstance(t);
                 apps.Add(app);
                 app.Initialize();
             }
@@ -126,7 +126,8 @@ namespace AcadHost
 
         public T OnUi<T>(Func<T> f) => Call(() => Scope(f));
         public void OnUi(Action a) => Call(() => Scope(() => { a(); return 0; }));
-        public object Instance(Type t) => Call(() => InstanceOf(t));
+        // The instance AutoCAD loaded as the extension application, else the active document's.
+        public object Instance(Type t) => Call(() => apps.FirstOrDefault(t.IsInstanceOfType) ?? InstanceOf(t));
 
         public string TakeLog()
         {
@@ -278,9 +279,11 @@ namespace AcadHost
             doc.RaiseCommandEnded(name);
         }
 
+        // Like AutoCAD: instance commands and LISP functions run on one instance of their class per
+        // document, made on first use; the extension application has its own.
         object InstanceOf(Type t)
         {
-            if (!instances.TryGetValue(t, out object o)) instances[t] = o = Activator.CreateInstance(t);
+            if (!instances.TryGetValue((ActiveDocument, t), out object o)) instances[(ActiveDocument, t)] = o = Activator.CreateInstance(t);
             return o;
         }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,6 +20,22 @@ namespace eiutility.Tests
         public CommandsTests(HostFixture fixture) { f = fixture; f.Reset(); }
 
         void WriteComponents(string xml) => File.WriteAllText(Path.Combine(f.DataDir, "components.xml"), xml);
+
+        /// <summary>Types the lines into a host process of its own, as a user starts it, and returns what it printed.</summary>
+        static string RunHost(params string[] lines)
+        {
+            string dll = typeof(Commands).Assembly.Location;
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(dll), "acadhost.exe") + "\" \"" + dll + "\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            using (Process host = Process.Start(start))
+            {
+                foreach (string line in lines) host.StandardInput.WriteLine(line);
+                host.StandardInput.Close();
+                string output = host.StandardOutput.ReadToEnd();
+                host.WaitForExit();
+                return output;
+            }
+        }
 
         List<DBObject> Appended(System.Action run)
         {
@@ -66,15 +83,15 @@ namespace eiutility.Tests
         [Fact]
         public void J2_Terminate_writes_all_fifteen_lists_so_the_next_load_brings_them_back()
         {
-            f.Host.Run("(addLadderSize \"300 - 50:Center:2D:a\")");
-            f.Host.Run("(addCylSizef \"110x90:Center:hål\")");
-            f.Host.OnUi(() => f.Commands.Terminate());
+            // AutoCAD calls Terminate once, on quit, so a host process of its own runs to QUIT.
+            File.Delete(Path.Combine(f.DataDir, "components.xml"));
+            RunHost("(addLadderSize \"300 - 50:Center:2D:a\")", "(addCylSizef \"110x90:Center:hole\")", "QUIT");
             Assert.Equal(15, GblVal.DeserialiseObject<Component3DList>(Path.Combine(f.DataDir, "components.xml")).Components.Count);
 
             f.Reset();
             f.Host.OnUi(() => f.Commands.Initialize());
             Assert.Equal(new[] { "300 - 50:Center:2D:a" }, Ui.Strings(GblVal.listsizes2d));
-            Assert.Equal(new[] { "110x90:Center:hål" }, Ui.Strings(GblVal.listsizescyl3df));
+            Assert.Equal(new[] { "110x90:Center:hole" }, Ui.Strings(GblVal.listsizescyl3df));
         }
 
         [Fact]
@@ -85,6 +102,19 @@ namespace eiutility.Tests
             Assert.True(f.Host.OnUi(() => Ui.PalSet.Visible));
             Form window = f.Host.OnUi(() => Application.OpenForms.Cast<Form>().First(w => w.Text == "IxdeRo 3D"));
             Assert.Equal(Screen.PrimaryScreen.WorkingArea.Left, f.Host.OnUi(() => window.Left));
+
+            // Another drawing's instance shows the same set, and a collected instance leaves it alone.
+            TypeViewerForm ladder = f.Palette("LadderPalette");
+            f.Host.Run("NEW");
+            f.Host.Run("C3D");
+            var maker = new System.Threading.Thread(() => new Commands());
+            maker.Start();
+            maker.Join();
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+            Assert.Single(f.Host.OnUi(() => Application.OpenForms.Cast<Form>().Where(w => w.Text == "IxdeRo 3D" && w.Visible).ToArray()));
+            Assert.Same(ladder, f.Palette("LadderPalette"));
+            Assert.False(ladder.IsDisposed);
         }
 
         [Fact]
@@ -150,21 +180,25 @@ namespace eiutility.Tests
         {
             f.Host.Run("LINE 0,0 10,0");
             string result = null;
-            List<DBObject> appended = Appended(() => result = f.Host.Run("(netdrawpipe (entlast) 2.5)"));
+            List<DBObject> appended = Appended(() => result = f.Host.Run("(netdrawpipe (entlast) 2)"));
             Assert.Equal("0", result.Trim());
-            Assert.IsType<Solid3d>(Assert.Single(appended));
+            Assert.Equal(2.0, ((Circle)Assert.IsType<Solid3d>(Assert.Single(appended)).Profile.Boundary).Radius);
             Assert.Equal("1", f.Host.Run("(netdrawpipe)").Trim());
+            f.Host.Run("LINE 0,0 10,0");
+            Assert.Empty(Appended(() => Assert.Equal("1", f.Host.Run("(netdrawpipe (entlast))").Trim())));
         }
 
         [Fact]
-        public void J9_exp_asks_for_the_path_and_the_radius()
+        public void J9_ExtrudeCircleAlongPath_asks_for_the_path_and_the_radius()
         {
             f.Host.Run("PLINE 0,0 5,0 5,5");
             f.Host.Input.Enqueue("last");
             f.Host.Input.Enqueue("3");
-            Assert.IsType<Solid3d>(Assert.Single(Appended(() => f.Host.Run("(exp)"))));
+            Assert.IsType<Solid3d>(Assert.Single(Appended(() => f.Host.Run("(ExtrudeCircleAlongPath)"))));
             f.Host.Input.Enqueue("ESC");
-            Assert.Empty(Appended(() => f.Host.Run("(exp)")));
+            Assert.Empty(Appended(() => f.Host.Run("(ExtrudeCircleAlongPath)")));
+            // AutoLISP's own exp stays: it asks for no path.
+            Assert.DoesNotContain("Select path", f.Host.Run("(exp 1)"));
         }
 
         [Fact]
@@ -194,6 +228,9 @@ namespace eiutility.Tests
             Assert.Contains("\"CABLE_LENGTH:5.00\"", calls[1]);
             Assert.Contains("\"EXTENDED_CABLE_LENGTH:0\"", calls[2]);
             Assert.Equal("0", f.Host.Run("!IsELCableActive").Trim());
+
+            // The drawing open at load captures cables as well.
+            Assert.Contains("\"CABLE_LENGTH:5.00\"", RunHost("(setq IsELCableActive 1)", "LINE 0,0 3,4", "QUIT"));
         }
 
         [Fact]

@@ -288,14 +288,14 @@ namespace eiutility.Tests
         {
             string file = Path.Combine(f.DataDir, "import-" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(file, "<Component3DList><Components>" +
-                "<Component3D><ComponentType>fbk2</ComponentType><Drawmode>2d</Drawmode><List><string>400:Center:2D:typ2</string></List></Component3D>" +
+                "<Component3D><ComponentType>fbk2</ComponentType><Drawmode>2d</Drawmode><List><string>400:Center:2D:b</string></List></Component3D>" +
                 "<Component3D><ComponentType>c3dpipe</ComponentType><Drawmode>3d</Drawmode><List><string>32.0:PVC</string></List></Component3D></Components></Component3DList>");
             TypeViewerForm ladder = Show("LadderPalette");
             f.Answer(f.File(file), f.Box(DialogResult.Yes), f.Box(DialogResult.OK));
             f.Click(ladder, "importToolStripMenuItem");
             f.Answer(f.File(file), f.Box(DialogResult.Yes), f.Box(DialogResult.OK));
             f.Click(ladder, "importToolStripMenuItem");
-            Assert.Equal(new[] { "400:Center:2D:typ2" }, Ui.Strings(GblVal.listsizesfbk2dtyp2));
+            Assert.Equal(new[] { "400:Center:2D:b" }, Ui.Strings(GblVal.listsizesfbk2dtyp2));
             Assert.Equal(new[] { "32:PVC" }, Ui.Strings(GblVal.listsizespipe3d));
             Assert.Equal("Import utförd", f.Messages.Last());
 
