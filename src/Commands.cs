@@ -207,7 +207,7 @@ namespace DalbeLor
                 {
                     // Other entity types, including 2D and 3D polylines, are not Line or Polyline
                     // and are ignored.
-                    if ((e.DBObject as Line) != null || (e.DBObject as Polyline) != null)
+                    if (e.DBObject is Line || e.DBObject is Polyline)
                     {
 
                         if (ht == null)
@@ -490,7 +490,7 @@ namespace DalbeLor
                 foreach (DictionaryEntry element in ht)
                 {
 
-                    if ((element.Value as Line) != null || (element.Value as Polyline) != null)
+                    if (element.Value is Line || element.Value is Polyline)
                     {
                         Autodesk.AutoCAD.DatabaseServices.Entity entity = null;
 
@@ -500,20 +500,20 @@ namespace DalbeLor
                         // LISP calls below.
                         using (Transaction tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
                         {
-                            if ((element.Value as Line) != null)
+                            if (element.Value is Line)
                             {
                                 entity = (Line)tr.GetObject((ObjectId)element.Key, OpenMode.ForRead);
                                 // The three strings for a Line on layer "K1" with length 7.5 are
                                 // "SYSTEM:K1", "CABLE_LENGTH:7.50" and "EXTENDED_CABLE_LENGTH:0"; the
                                 // length format uses the current culture, so a comma may appear as the
                                 // decimal separator.
-                                XValues = new string[] { "SYSTEM:" + (entity as Line).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Line).Length), "EXTENDED_CABLE_LENGTH:0" };
+                                XValues = new string[] { "SYSTEM:" + entity.Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Line).Length), "EXTENDED_CABLE_LENGTH:0" };
                             }
                             else
-                                if ((element.Value as Polyline) != null)
+                                if (element.Value is Polyline)
                             {
                                 entity = (Polyline)tr.GetObject((ObjectId)element.Key, OpenMode.ForRead);
-                                XValues = new string[] { "SYSTEM:" + (entity as Polyline).Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Polyline).Length), "EXTENDED_CABLE_LENGTH:0" };
+                                XValues = new string[] { "SYSTEM:" + entity.Layer, "CABLE_LENGTH:" + string.Format("{0:0.00}", (entity as Polyline).Length), "EXTENDED_CABLE_LENGTH:0" };
                             }
                             tr.Commit();
                         }
@@ -827,7 +827,7 @@ namespace DalbeLor
                 ElcomponentsPalette = new TypeViewerForm("EL detaljer");
                 // The palette name "ELdetaljer" is the key M_PalSet_PaletteActivated matches as
                 // "eldetaljer".
-                Palette oPalette3 = m_PalSet.Add("ELdetaljer", ElcomponentsPalette);
+                m_PalSet.Add("ELdetaljer", ElcomponentsPalette);
             }
 
 
@@ -969,34 +969,32 @@ namespace DalbeLor
         /// LISP function addLadderSize: collects the string arguments, builds the palettes hidden
         /// if they do not exist yet, then adds the strings to the ladder form and reloads it. A
         /// call with "a" and "b", or with a quoted list of them, gives args ["a","b"], because
-        /// values coded 5016 and 5017 are skipped.
+        /// the list begin and list end values are skipped.
         /// </summary>
         [LispFunction("addLadderSize")]
         public void ViewType(ResultBuffer rbfArgs)
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                // Only values coded 5005 are cast to string and kept; numbers and every other type
-                // are dropped without a message.
-                if (val.TypeCode == 5005)
+                // Only text values are cast to string and kept; numbers and every other type are
+                // dropped without a message.
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             // ViewType(false) builds all six forms hidden, so after it returns this field is set
@@ -1019,25 +1017,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1059,25 +1055,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1099,25 +1093,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1141,25 +1133,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1183,25 +1173,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1225,25 +1213,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1265,25 +1251,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1305,25 +1289,23 @@ namespace DalbeLor
         {
             List<string> args = new List<string>();
             TypedValue[] data = rbfArgs.AsArray();
-            string strVal = string.Empty;
 
             foreach (TypedValue val in data)
             {
-                if (val.TypeCode == 5016)
+                if (val.TypeCode == (int)LispDataType.ListBegin)
                 {
 
                     continue;
                 }
-                if (val.TypeCode == 5017)
+                if (val.TypeCode == (int)LispDataType.ListEnd)
                 {
 
                     continue;
                 }
 
-                if (val.TypeCode == 5005)
+                if (val.TypeCode == (int)LispDataType.Text)
                 {
-                    strVal = ((string)val.Value);
-                    args.Add(strVal);
+                    args.Add((string)val.Value);
                 }
             }
             
@@ -1351,7 +1333,7 @@ namespace DalbeLor
 
 
             ObjectId entId = ObjectId.Null;
-            double number = 1.0;
+            double radius = 1.0;
             // An integer radius, as in (netdrawpipe ent 5), is converted to a double. Missing or
             // malformed arguments return 1 and draw nothing.
             try
@@ -1359,7 +1341,7 @@ namespace DalbeLor
                 TypedValue[] data = rbfArgs.AsArray();
 
                 entId = (ObjectId)data[0].Value;
-                number = Convert.ToDouble(data[1].Value);
+                radius = Convert.ToDouble(data[1].Value);
 
 
             }
@@ -1382,7 +1364,6 @@ namespace DalbeLor
                 // The first derivative at the start parameter is the path's tangent there; using
                 // it as the circle's normal puts the profile at right angles to the path.
                 Vector3d normal = path.GetFirstDerivative(path.StartParam);
-                double radius = number;
                 // The circle and region are never added to the database, and the using blocks
                 // dispose them once the sweep is built.
                 using (Circle circle = new Circle(pathStart, normal, radius))
@@ -1436,7 +1417,7 @@ namespace DalbeLor
         /// no value is returned.
         /// </summary>
         [LispFunction("ExtrudeCircleAlongPath")]
-        public void ExtrudeCircleAlongPath_notused(ResultBuffer rbfArgs)
+        public void ExtrudeCircleAlongPath(ResultBuffer rbfArgs)
         {
             Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Autodesk.AutoCAD.DatabaseServices.Database db = doc.Database;
