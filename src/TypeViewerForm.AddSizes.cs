@@ -16,12 +16,9 @@ using Autodesk.AutoCAD.ApplicationServices;
 using IxdeRoELCsBrxMgd;
 using iutility;
 using Autodesk.AutoCAD.Runtime;
-using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 
 namespace DalbeLor
 {
@@ -33,7 +30,7 @@ namespace DalbeLor
             // Two escape characters are queued to the active document's command line to cancel any
             // command or prompt still running there; the flags activate the document and keep the
             // keys from being echoed.
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1b" + "\x1b", true, false, false);
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true, false, false);
             // These four palette types share one dialog and one entry format; any other type falls
             // through to the pipe branch and then to the component branches. Lower-casing
             // PaletteType makes the match case-insensitive.
@@ -429,7 +426,7 @@ namespace DalbeLor
         {
             // The cancel keys are queued before the AutoLISP call below, so any running command is
             // ended before that call runs.
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1b" + "\x1b", true, false, false);
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true, false, false);
             // The palette types are grouped the same way as in the manual handler; each type sends
             // its own AutoLISP function call.
             if ((PaletteType.ToLower() == "stege") || (PaletteType.ToLower() == "ränna") || (PaletteType.ToLower() == "trådstege") || (PaletteType.ToLower() == "fbk"))

@@ -40,7 +40,7 @@ namespace DalbeLor
             // Two Escape characters (code 27) are queued to the active document to cancel any
             // command in progress. The PaletteType.ToLower calls below also require PaletteType to
             // be non-null.
-            Application.DocumentManager.MdiActiveDocument.SendStringToExecute((((char)27).ToString() + ((char)27).ToString()), true, false, false);
+            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true, false, false);
 
             // The four tray kinds share the listSizes view and a per-kind pair of 2D and 3D lists.
             if (PaletteType.ToLower() == "stege" || PaletteType.ToLower() == "ränna" || PaletteType.ToLower() == "trådstege" || PaletteType.ToLower() == "fbk")
@@ -71,49 +71,49 @@ namespace DalbeLor
                     // Chooses the 2D list for this kind. For fbk the radioTyp1 button picks
                     // between the type-1 and type-2 lists, so the same row text can map to
                     // different stores.
-                    List<ComponentItem> d2 = new List<ComponentItem>();
+                    List<ComponentItem> sizes2d = new List<ComponentItem>();
 
                     if (PaletteType.ToLower() == "stege")
                     {
-                        d2 = GblVal.listsizes2d;
+                        sizes2d = GblVal.listsizes2d;
                     }
                     else if (PaletteType.ToLower() == "ränna")
                     {
-                        d2 = GblVal.listsizesranna2d;
+                        sizes2d = GblVal.listsizesranna2d;
                     }
                     else if (PaletteType.ToLower() == "trådstege")
                     {
-                        d2 = GblVal.listsizestrade2d;
+                        sizes2d = GblVal.listsizestrade2d;
                     }
                     else if (PaletteType.ToLower() == "fbk")
                     if (radioTyp1.Checked)
-                        d2 = GblVal.listsizesfbk2d;
+                        sizes2d = GblVal.listsizesfbk2d;
                     else
-                        d2 = GblVal.listsizesfbk2dtyp2;
+                        sizes2d = GblVal.listsizesfbk2dtyp2;
 
                     // Mirrors the 2D choice for the 3D list. Both lists are chosen even though
                     // only one is edited, because both are written back afterwards.
-                    List<ComponentItem> d3 = new List<ComponentItem>();
+                    List<ComponentItem> sizes3d = new List<ComponentItem>();
 
                     if (PaletteType.ToLower() == "stege")
                     {
-                        d3 = GblVal.listsizes3d;
+                        sizes3d = GblVal.listsizes3d;
                     }
                     else if (PaletteType.ToLower() == "ränna")
                     {
-                        d3 = GblVal.listsizesranna3d;
+                        sizes3d = GblVal.listsizesranna3d;
 
                     }
                     else if (PaletteType.ToLower() == "trådstege")
                     {
-                        d3 = GblVal.listsizestrade3d;
+                        sizes3d = GblVal.listsizestrade3d;
 
                     }
                     else if (PaletteType.ToLower() == "fbk")
                     if (radioTyp1.Checked) 
-                        d3 = GblVal.listsizesfbk3d;
+                        sizes3d = GblVal.listsizesfbk3d;
                         else
-                        d3 = GblVal.listsizesfbk3dtyp2;
+                        sizes3d = GblVal.listsizesfbk3dtyp2;
                     // The 2D/3D radio buttons decide which of the two lists a checked row is
                     // removed from; the other list passes through unchanged.
                     foreach (ListViewItem item in listSizes.CheckedItems)
@@ -127,8 +127,8 @@ namespace DalbeLor
                             // FirstOrDefault yields the default value when no stored item has this
                             // Id, and Remove with that value removes nothing unless the list holds
                             // an equal entry.
-                            var val = d2.Where(v => v.Id == (Guid)item.Tag).FirstOrDefault();
-                            d2.Remove(val);
+                            var val = sizes2d.Where(v => v.Id == (Guid)item.Tag).FirstOrDefault();
+                            sizes2d.Remove(val);
 
 
                         }
@@ -141,8 +141,8 @@ namespace DalbeLor
                                 // index 1 of the split is read. Text without '-' throws
                                 // IndexOutOfRangeException before anything is removed.
                                 string key = item.GetSubItemFirst().ToLower() + ':' + item.SubItems[2].Text.ToLower().Split('-')[0] + ':' + "3d" + ':' + item.SubItems[2].Text.ToLower().Split('-')[1] + ':' + item.SubItems[3].Text.ToLower();
-                                var val = d3.Where(v => v.Id == (Guid)item.Tag).FirstOrDefault();
-                                d3.Remove(val);
+                                var val = sizes3d.Where(v => v.Id == (Guid)item.Tag).FirstOrDefault();
+                                sizes3d.Remove(val);
                             }
 
                         }
@@ -152,20 +152,20 @@ namespace DalbeLor
                     // radioTyp1 for fbk, so those slots end up holding exactly the edited lists.
                     if (PaletteType.ToLower() == "stege")
                     {
-                        GblVal.listsizes2d = d2;
-                        GblVal.listsizes3d = d3;
+                        GblVal.listsizes2d = sizes2d;
+                        GblVal.listsizes3d = sizes3d;
 
                     }
                     else if (PaletteType.ToLower() == "ränna")
                     {
-                        GblVal.listsizesranna2d = d2;
-                        GblVal.listsizesranna3d = d3;
+                        GblVal.listsizesranna2d = sizes2d;
+                        GblVal.listsizesranna3d = sizes3d;
 
                     }
                     else if (PaletteType.ToLower() == "trådstege")
                     {
-                        GblVal.listsizestrade2d = d2;
-                        GblVal.listsizestrade3d = d3;
+                        GblVal.listsizestrade2d = sizes2d;
+                        GblVal.listsizestrade3d = sizes3d;
 
 
                     }
@@ -173,13 +173,13 @@ namespace DalbeLor
                     {
                         if (radioTyp1.Checked)
                         {
-                            GblVal.listsizesfbk2d = d2;
-                            GblVal.listsizesfbk3d = d3;
+                            GblVal.listsizesfbk2d = sizes2d;
+                            GblVal.listsizesfbk3d = sizes3d;
                         }
                         else
                         {
-                            GblVal.listsizesfbk2dtyp2 = d2;
-                            GblVal.listsizesfbk3dtyp2 = d3;
+                            GblVal.listsizesfbk2dtyp2 = sizes2d;
+                            GblVal.listsizesfbk3dtyp2 = sizes3d;
                         }
 
                     }
@@ -328,10 +328,10 @@ namespace DalbeLor
         /// </summary>
         private void executeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.DocumentManager.MdiActiveDocument.SendStringToExecute((((char)27).ToString() + ((char)27).ToString()), true, false, false);
+            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true, false, false);
 
 
-            if ((sender) == null) return;
+            if (sender == null) return;
 
             execute();
 
@@ -346,7 +346,7 @@ namespace DalbeLor
         /// </summary>
         private void execute()
         {
-            Application.DocumentManager.MdiActiveDocument.SendStringToExecute((((char)27).ToString() + ((char)27).ToString()), true, false, false);
+            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true, false, false);
 
 
             if (PaletteType.ToLower() == "stege" ||
@@ -371,7 +371,7 @@ namespace DalbeLor
                 
                 string type = listSizes.SelectedItems[0].SubItems[2].Text;
 
-                 string type2 = listSizes.SelectedItems[0].SubItems[3].Text;
+                 string userText = listSizes.SelectedItems[0].SubItems[3].Text;
 
                 string type3d = radioButton2D.Checked ? "2D" : "3D";
 
@@ -409,28 +409,28 @@ namespace DalbeLor
                 }
                 // Maps the palette kind to the name segment of the LISP function. The two kinds
                 // spelled with non-ASCII letters become "Ranna" and "trade".
-                string PaletteTypeUpper = string.Empty;
+                string lispTypeName = string.Empty;
 
                 if (PaletteType.ToLower() == "stege")
                 {
-                    PaletteTypeUpper = "Stege";
+                    lispTypeName = "Stege";
                 }
                 else if (PaletteType.ToLower() == "ränna")
                 {
-                    PaletteTypeUpper = "Ranna";
+                    lispTypeName = "Ranna";
                 }
                 else if (PaletteType.ToLower() == "trådstege")
                 {
-                    PaletteTypeUpper = "trade";
+                    lispTypeName = "trade";
                 }
                 else if (PaletteType.ToLower() == "fbk")
                 {
-                    PaletteTypeUpper = "FBK";
+                    lispTypeName = "FBK";
                 }
 
                 // fbk type 2 (radioTyp2) calls the _arg4 variant of the function and every other
                 // case calls _arg, with the same argument list.
-                if (PaletteTypeUpper.ToLower() == "fbk")
+                if (lispTypeName.ToLower() == "fbk")
                 {
                     if (radioButton2D.Checked)
                     {
@@ -440,12 +440,12 @@ namespace DalbeLor
                             // the function names stay ASCII. For example, fbk, 2D, type 2, type
                             // "Höger", size "400" and SubItems[3] "A" send (c:EL_FBK_Hoger_arg4
                             // "2D" 400 1 0 nil "A").
-                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg4 \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg4 \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
 
                         }
                         else
                         {
-                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
 
                         }
                     }
@@ -453,11 +453,11 @@ namespace DalbeLor
                     {
                         if (radioTyp2.Checked)
                         {
-                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg4 \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg4 \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
                         
                         }
                         else
-                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                            Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
                         }
                 }
                 else
@@ -468,11 +468,11 @@ namespace DalbeLor
                     {
                         // For example, stege in 2D with type "Vänster", size "300-2" and
                         // SubItems[3] "B" sends (c:EL_Stege_Vanster_arg "2D" 300 2 0 nil "B").
-                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
 
                     }
                     else
-                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + PaletteTypeUpper + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + type2 + "\") ", true, false, false);
+                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:EL_" + lispTypeName + "_" + type.Split('-')[0].ToLower().Replace("höger", "Hoger").Replace("vänster", "Vanster") + "_arg \"" + type3d + "\" " + width + " " + count + " " + heights + " " + type3dvarstring + " \"" + userText + "\") ", true, false, false);
 
                 }
 
@@ -512,7 +512,7 @@ namespace DalbeLor
                     string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
 
-                    string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
+                    string userText = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
                     string length = dimensions[0];
                     string width = dimensions[1];
@@ -520,7 +520,7 @@ namespace DalbeLor
                
 
 
-                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dboxarg  " + length + " " + width + " " + heights + " \"" + type + "\" \"" + type2 + "\") ", true, false, false);
+                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dboxarg  " + length + " " + width + " " + heights + " \"" + type + "\" \"" + userText + "\") ", true, false, false);
                     
                 }
                 else if (listComponents.SelectedIndex == 3)
@@ -537,11 +537,11 @@ namespace DalbeLor
                     // and height 300 to c3dcylinderarg.
                     string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
-                    string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
+                    string userText = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
                     string diameter = dimensions[0];
                     string heights = dimensions[1];
-                    Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dcylinderarg  " + diameter + " " + heights + " \"" + type + "\" \"" + type2 + "\") ", true, false, false);
+                    Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dcylinderarg  " + diameter + " " + heights + " \"" + type + "\" \"" + userText + "\") ", true, false, false);
 
                 }
                else if (listComponents.SelectedIndex == 0)
@@ -556,13 +556,13 @@ namespace DalbeLor
                     // Uses the same box size layout as index 2 but calls c3dboxargf.
                     string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
-                    string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
+                    string userText = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
                     string length = dimensions[0];
                     string width = dimensions[1];
                     string heights = dimensions[2];
                  
-                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dboxargf  " + length + " " + width + " " + heights + " \"" + type + "\" \"" + type2 + "\") ", true, false, false);
+                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dboxargf  " + length + " " + width + " " + heights + " \"" + type + "\" \"" + userText + "\") ", true, false, false);
                     
                 }
 
@@ -580,12 +580,12 @@ namespace DalbeLor
                     string[] dimensions = listSizesC3D.SelectedItems[0].GetSubItemFirst().Split('x');
                     string type = listSizesC3D.SelectedItems[0].SubItems[2].Text;
 
-                    string type2 = listSizesC3D.SelectedItems[0].SubItems[3].Text;
+                    string userText = listSizesC3D.SelectedItems[0].SubItems[3].Text;
 
                     string diameter = dimensions[0];
                     string heights = dimensions[1];
 
-                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dcylinderargf  " + diameter + " " + heights + " \"" + type + "\" \"" + type2 + "\") ", true, false, false);
+                        Application.DocumentManager.MdiActiveDocument.SendStringToExecute("(c:c3dcylinderargf  " + diameter + " " + heights + " \"" + type + "\" \"" + userText + "\") ", true, false, false);
 
                 }
           

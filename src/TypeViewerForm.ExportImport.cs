@@ -41,7 +41,7 @@ namespace DalbeLor
 		/// </summary>
 		private void exportToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Application.DocumentManager.MdiActiveDocument.SendStringToExecute(('\u001B'.ToString() + '\u001B'), true,
+			Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true,
 				false, false);
 			export();
 		}
@@ -83,20 +83,16 @@ namespace DalbeLor
 				saveFileDialog.Title = "Export sizes";
 				saveFileDialog.Filter = "*.xml|*.xml";
 				saveFileDialog.DefaultExt = "xml";
-				var text = string.Empty;
+				var fileName = string.Empty;
 				if (saveFileDialog.ShowDialog() == DialogResult.OK)
 				{
-					text = saveFileDialog.FileName;
+					fileName = saveFileDialog.FileName;
 				}
 				else
 				{
 					return;
 				}
 
-				// Each per-kind branch below builds a name from the chosen folder, the part of the
-				// file name before its first dot and a kind suffix. For example, C:\a\sizes.v2.xml
-				// gives C:\a\sizes_stege2d.xml.
-				var fileInfo = new FileInfo(text);
 				var list = new List<string>();
 				// Walks the items by index, so the labels end up in the same order as the
 				// checklist. Only checked items are added to the list handed to GblVal.Export.
@@ -111,7 +107,6 @@ namespace DalbeLor
 						if (itemText.ToLower() == "stege 2d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text2 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_stege2d.xml";
 							try
 							{
 								var component3D = new Component3D();
@@ -134,260 +129,246 @@ namespace DalbeLor
 						else if (itemText.ToLower() == "stege 3d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text3 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_stege3d.xml";
 							try
 							{
-								var component3D2 = new Component3D();
-								component3D2.List = GblVal.listsizes3d.Select(v => v.ItemString).ToList();
-								component3D2.Drawmode = "3d";
-								component3D2.ComponentType = "stege";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizes3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "stege";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex2)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex2.Message + " " + ex2.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "ränna 2d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text4 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_ränna2d.xml";
 							try
 							{
-								var component3D3 = new Component3D();
-								component3D3.List = GblVal.listsizesranna2d.Select(v => v.ItemString).ToList();
-								component3D3.Drawmode = "2d";
-								component3D3.ComponentType = "ranna";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesranna2d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "2d";
+								component3D.ComponentType = "ranna";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex3)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex3.Message + " " + ex3.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "ränna 3d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text5 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_ränna3d.xml";
 							try
 							{
-								var component3D4 = new Component3D();
-								component3D4.List = GblVal.listsizesranna3d.Select(v => v.ItemString).ToList();
-								component3D4.Drawmode = "3d";
-								component3D4.ComponentType = "ranna";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesranna3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "ranna";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex4)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex4.Message + " " + ex4.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "trådstege 2d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text6 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_trådstege2d.xml";
 							try
 							{
-								var component3D5 = new Component3D();
-								component3D5.List = GblVal.listsizestrade2d.Select(v => v.ItemString).ToList();
-								component3D5.Drawmode = "2d";
-								component3D5.ComponentType = "tradstege";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizestrade2d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "2d";
+								component3D.ComponentType = "tradstege";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex5)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex5.Message + " " + ex5.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "trådstege 3d")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text7 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_trådstege3d.xml";
 							try
 							{
-								var component3D6 = new Component3D();
-								component3D6.List = GblVal.listsizestrade3d.Select(v => v.ItemString).ToList();
-								component3D6.Drawmode = "3d";
-								component3D6.ComponentType = "tradstege";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizestrade3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "tradstege";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex6)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex6.Message + " " + ex6.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "fbk 2d typ1")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text8 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_fbk2dtyp1.xml";
 							try
 							{
-								var component3D7 = new Component3D();
-								component3D7.List = GblVal.listsizesfbk2d.Select(v => v.ItemString).ToList();
-								component3D7.Drawmode = "2d";
-								component3D7.ComponentType = "fbk";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesfbk2d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "2d";
+								component3D.ComponentType = "fbk";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex7)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex7.Message + " " + ex7.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "fbk 3d typ1")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text9 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_fbk3dtyp1.xml";
 							try
 							{
-								var component3D8 = new Component3D();
-								component3D8.List = GblVal.listsizesfbk3d.Select(v => v.ItemString).ToList();
-								component3D8.Drawmode = "3d";
-								component3D8.ComponentType = "fbk";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesfbk3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "fbk";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex8)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex8.Message + " " + ex8.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "fbk 2d typ2")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text10 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_fbk2dtyp2.xml";
 							try
 							{
-								var component3D9 = new Component3D();
-								component3D9.List = GblVal.listsizesfbk2dtyp2.Select(v => v.ItemString).ToList();
-								component3D9.Drawmode = "2d";
-								component3D9.ComponentType = "fbk2";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesfbk2dtyp2.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "2d";
+								component3D.ComponentType = "fbk2";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex9)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex9.Message + " " + ex9.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "fbk 3d typ2")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text11 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_fbk3dtyp2.xml";
 							try
 							{
-								var component3D10 = new Component3D();
-								component3D10.List = GblVal.listsizesfbk3dtyp2.Select(v => v.ItemString).ToList();
-								component3D10.Drawmode = "3d";
-								component3D10.ComponentType = "fbk2";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesfbk3dtyp2.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "fbk2";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex10)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex10.Message + " " + ex10.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "rektangulär armatur")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text12 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_c3dbox.xml";
 							try
 							{
-								var component3D11 = new Component3D();
-								component3D11.List = GblVal.listsizesbox3d.Select(v => v.ItemString).ToList();
-								component3D11.Drawmode = "3d";
-								component3D11.ComponentType = "c3dbox";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesbox3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "c3dbox";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex11)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex11.Message + " " + ex11.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "rund armatur")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text13 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_c3dcyl.xml";
 							try
 							{
-								var component3D12 = new Component3D();
-								component3D12.List = GblVal.listsizescyl3d.Select(v => v.ItemString).ToList();
-								component3D12.Drawmode = "3d";
-								component3D12.ComponentType = "c3dcyl";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizescyl3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "c3dcyl";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex12)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex12.Message + " " + ex12.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "rektangulärt hål")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text14 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_c3dboxhole.xml";
 							try
 							{
-								var component3D13 = new Component3D();
-								component3D13.List = GblVal.listsizesbox3df.Select(v => v.ItemString).ToList();
-								component3D13.Drawmode = "3d";
-								component3D13.ComponentType = "c3dboxhole";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizesbox3df.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "c3dboxhole";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex13)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex13.Message + " " + ex13.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "cirkulärt hål")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text15 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_c3dcylhole.xml";
 							try
 							{
-								var component3D14 = new Component3D();
-								component3D14.List = GblVal.listsizescyl3df.Select(v => v.ItemString).ToList();
-								component3D14.Drawmode = "3d";
-								component3D14.ComponentType = "c3dcylhole";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizescyl3df.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "c3dcylhole";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex14)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex14.Message + " " + ex14.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 						else if (itemText.ToLower() == "rör")
 						{
 							Cursor = Cursors.WaitCursor;
-							var text16 = fileInfo.Directory.FullName + "\\" + fileInfo.Name.Split('.')[0] + "_c3dpipe.xml";
 							try
 							{
-								var component3D15 = new Component3D();
-								component3D15.List = GblVal.listsizespipe3d.Select(v => v.ItemString).ToList();
-								component3D15.Drawmode = "3d";
-								component3D15.ComponentType = "c3dpipe";
+								var component3D = new Component3D();
+								component3D.List = GblVal.listsizespipe3d.Select(v => v.ItemString).ToList();
+								component3D.Drawmode = "3d";
+								component3D.ComponentType = "c3dpipe";
 								Cursor = Cursors.Arrow;
 							}
-							catch (Exception ex15)
+							catch (Exception ex)
 							{
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Exportej utförd. " + ex15.Message + " " + ex15.StackTrace);
+								MessageBox.Show("Exportej utförd. " + ex.Message + " " + ex.StackTrace);
 							}
 						}
 					}
 
 				// GblVal.Export receives the target path and the checked labels. The success
 				// message appears even when a per-kind branch reported an error above.
-				if (list.Count != 0) GblVal.Export(text, list);
+				if (list.Count != 0) GblVal.Export(fileName, list);
 				MessageBox.Show("Export genomförd");
 			}
 		}
@@ -398,7 +379,7 @@ namespace DalbeLor
 		/// </summary>
 		private void importToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Application.DocumentManager.MdiActiveDocument.SendStringToExecute(('\u001B'.ToString() + '\u001B'), true,
+			Application.DocumentManager.MdiActiveDocument.SendStringToExecute("\x1B\x1B", true,
 				false, false);
 			importall();
 		}
@@ -418,21 +399,19 @@ namespace DalbeLor
 			openFileDialog.InitialDirectory = GblVal.AppPath;
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				var text = openFileDialog.FileName;
 				var dialogResult = DialogResult.None;
-				var flag = false;
 				Cursor = Cursors.WaitCursor;
 				var list = new List<string>();
 				var component3D = new Component3D();
 				var component3DList = new Component3DList();
-				var path = text;
+				var path = openFileDialog.FileName;
 				try
 				{
-					var text2 = File.ReadAllText(path);
+					var content = File.ReadAllText(path);
 					// The file must contain the text Component3DList somewhere before
 					// deserialisation is tried. A file without it, or one that deserialises to
 					// null, is rejected as an invalid format.
-					if (text2.Contains("Component3DList"))
+					if (content.Contains("Component3DList"))
 					{
 						component3DList = GblVal.DeserialiseObject<Component3DList>(path);
 						if (component3DList == null)
@@ -527,56 +506,56 @@ namespace DalbeLor
 					else if (component3DList != null && component3DList.Components != null &&
 					         component3DList.Components.Count != 0)
 					{
-						foreach (var component3D2 in component3DList.Components)
+						foreach (var component in component3DList.Components)
 						{
 							// Null entries in the deserialised component list are skipped rather
 							// than treated as a format error.
-							if (component3D2 == null)
+							if (component == null)
 								continue;
-							if (component3D2.ComponentType == "stege")
+							if (component.ComponentType == "stege")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, "stege");
-								else AddItemsLv(component3D2.List, "stege");
+								if (dialogResult == DialogResult.No) AddItemsLvMod(component.List, "stege");
+								else AddItemsLv(component.List, "stege");
 							}
-							else if (component3D2.ComponentType == "ranna")
+							else if (component.ComponentType == "ranna")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, "ränna");
-								else AddItemsLv(component3D2.List, "ränna");
+								if (dialogResult == DialogResult.No) AddItemsLvMod(component.List, "ränna");
+								else AddItemsLv(component.List, "ränna");
 							}
-							else if (component3D2.ComponentType == "tradstege")
+							else if (component.ComponentType == "tradstege")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, "trådstege");
-								else AddItemsLv(component3D2.List, "trådstege");
+								if (dialogResult == DialogResult.No) AddItemsLvMod(component.List, "trådstege");
+								else AddItemsLv(component.List, "trådstege");
 							}
-							else if (component3D2.ComponentType == "fbk" || component3D2.ComponentType == "fbk2")
+							else if (component.ComponentType == "fbk" || component.ComponentType == "fbk2")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvMod(component3D2.List, component3D2.ComponentType);
-								else AddItemsLv(component3D2.List, component3D2.ComponentType);
+								if (dialogResult == DialogResult.No) AddItemsLvMod(component.List, component.ComponentType);
+								else AddItemsLv(component.List, component.ComponentType);
 							}
-							else if (component3D2.ComponentType == "c3dpipe")
+							else if (component.ComponentType == "c3dpipe")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvPipeMod(component3D2.List);
-								else AddItemsLvPipe(component3D2.List);
+								if (dialogResult == DialogResult.No) AddItemsLvPipeMod(component.List);
+								else AddItemsLvPipe(component.List);
 							}
-							else if (component3D2.ComponentType == "c3dbox")
+							else if (component.ComponentType == "c3dbox")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvBoxMod(component3D2.List);
-								else AddItemsLvBox(component3D2.List);
+								if (dialogResult == DialogResult.No) AddItemsLvBoxMod(component.List);
+								else AddItemsLvBox(component.List);
 							}
-							else if (component3D2.ComponentType == "c3dcyl")
+							else if (component.ComponentType == "c3dcyl")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvCylMod(component3D2.List);
-								else AddItemsLvCyl(component3D2.List);
+								if (dialogResult == DialogResult.No) AddItemsLvCylMod(component.List);
+								else AddItemsLvCyl(component.List);
 							}
-							else if (component3D2.ComponentType == "c3dboxhole")
+							else if (component.ComponentType == "c3dboxhole")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvBoxModf(component3D2.List);
-								else AddItemsLvBoxf(component3D2.List);
+								if (dialogResult == DialogResult.No) AddItemsLvBoxModf(component.List);
+								else AddItemsLvBoxf(component.List);
 							}
-							else if (component3D2.ComponentType == "c3dcylhole")
+							else if (component.ComponentType == "c3dcylhole")
 							{
-								if (dialogResult == DialogResult.No) AddItemsLvCylModf(component3D2.List);
-								else AddItemsLvCylf(component3D2.List);
+								if (dialogResult == DialogResult.No) AddItemsLvCylModf(component.List);
+								else AddItemsLvCylf(component.List);
 							}
 							else
 							{
@@ -584,21 +563,20 @@ namespace DalbeLor
 								// earlier in the same file stay applied, and no success message is
 								// shown.
 								Cursor = Cursors.Arrow;
-								MessageBox.Show("Ej giltigt filformat " + component3D2.ComponentType);
+								MessageBox.Show("Ej giltigt filformat " + component.ComponentType);
 								return;
 							}
 						}
 					}
 				}
-				catch (Exception ex16)
+				catch (Exception ex)
 				{
 					Cursor = Cursors.Arrow;
-					MessageBox.Show("Import misslyckades " + ex16.Message + " " + ex16.StackTrace);
+					MessageBox.Show("Import misslyckades " + ex.Message + " " + ex.StackTrace);
 					return;
 				}
 
-				flag = true;
-				if (flag) MessageBox.Show("Import utförd");
+				MessageBox.Show("Import utförd");
 				Cursor = Cursors.Arrow;
 			}
 		}
@@ -611,7 +589,7 @@ namespace DalbeLor
 		{
 			if (e.Button == MouseButtons.Right)
 			{
-				var flag = false;
+				var hasSizes = false;
 				// For ladder, tray, wire tray and fbk palettes, the list to check depends on the
 				// 2D/3D radio button. For fbk it also depends on the typ1 radio button. For
 				// example, fbk with 3D and typ2 checks listsizesfbk3dtyp2.
@@ -621,38 +599,38 @@ namespace DalbeLor
 					if (PaletteType.ToLower() == "stege")
 					{
 						if (radioButton2D.Checked)
-							flag = GblVal.listsizes2d != null && GblVal.listsizes2d.Count != 0;
-						else flag = GblVal.listsizes3d != null && GblVal.listsizes3d.Count != 0;
+							hasSizes = GblVal.listsizes2d != null && GblVal.listsizes2d.Count != 0;
+						else hasSizes = GblVal.listsizes3d != null && GblVal.listsizes3d.Count != 0;
 					}
 					else if (PaletteType.ToLower() == "ränna")
 					{
 						if (radioButton2D.Checked)
-							flag = GblVal.listsizesranna2d != null && GblVal.listsizesranna2d.Count != 0;
-						else flag = GblVal.listsizesranna3d != null && GblVal.listsizesranna3d.Count != 0;
+							hasSizes = GblVal.listsizesranna2d != null && GblVal.listsizesranna2d.Count != 0;
+						else hasSizes = GblVal.listsizesranna3d != null && GblVal.listsizesranna3d.Count != 0;
 					}
 					else if (PaletteType.ToLower() == "trådstege")
 					{
 						if (radioButton2D.Checked)
-							flag = GblVal.listsizestrade2d != null && GblVal.listsizestrade2d.Count != 0;
-						else flag = GblVal.listsizestrade3d != null && GblVal.listsizestrade3d.Count != 0;
+							hasSizes = GblVal.listsizestrade2d != null && GblVal.listsizestrade2d.Count != 0;
+						else hasSizes = GblVal.listsizestrade3d != null && GblVal.listsizestrade3d.Count != 0;
 					}
 					else if (PaletteType.ToLower() == "fbk")
 					{
 						if (radioButton2D.Checked)
 						{
-							if (radioTyp1.Checked) flag = GblVal.listsizesfbk2d != null && GblVal.listsizesfbk2d.Count != 0;
-							else flag = GblVal.listsizesfbk2dtyp2 != null && GblVal.listsizesfbk2dtyp2.Count != 0;
+							if (radioTyp1.Checked) hasSizes = GblVal.listsizesfbk2d != null && GblVal.listsizesfbk2d.Count != 0;
+							else hasSizes = GblVal.listsizesfbk2dtyp2 != null && GblVal.listsizesfbk2dtyp2.Count != 0;
 						}
 						else
 						{
-							if (radioTyp1.Checked) flag = GblVal.listsizesfbk3d != null && GblVal.listsizesfbk3d.Count != 0;
-							else flag = GblVal.listsizesfbk3dtyp2 != null && GblVal.listsizesfbk3dtyp2.Count != 0;
+							if (radioTyp1.Checked) hasSizes = GblVal.listsizesfbk3d != null && GblVal.listsizesfbk3d.Count != 0;
+							else hasSizes = GblVal.listsizesfbk3dtyp2 != null && GblVal.listsizesfbk3dtyp2.Count != 0;
 						}
 					}
 
 					// A non-empty list enables export, execute and modify. Import stays enabled in
 					// every case so sizes can be loaded into an empty list.
-					if (flag)
+					if (hasSizes)
 					{
 						importToolStripMenuItem.Enabled = true;
 						exportToolStripMenuItem.Enabled = true;
@@ -671,8 +649,8 @@ namespace DalbeLor
 				{
 					// The pipe palette has a single 3D list, so the radio buttons are not
 					// consulted.
-					flag = GblVal.listsizespipe3d != null && GblVal.listsizespipe3d.Count != 0;
-					if (flag)
+					hasSizes = GblVal.listsizespipe3d != null && GblVal.listsizespipe3d.Count != 0;
+					if (hasSizes)
 					{
 						importToolStripMenuItem.Enabled = true;
 						exportToolStripMenuItem.Enabled = true;
@@ -692,25 +670,25 @@ namespace DalbeLor
 					// Any other palette uses the listComponents index: 0 is rectangular holes, 1
 					// is round holes, 2 is rectangular fittings and 3 is round fittings. This is
 					// the same mapping that listComponents_SelectedIndexChanged uses. Any other
-					// index leaves the flag false and disables the actions.
+					// index leaves hasSizes false and disables the actions.
 					if (listComponents.SelectedIndex == 2)
 					{
-						flag = GblVal.listsizesbox3d != null && GblVal.listsizesbox3d.Count != 0;
+						hasSizes = GblVal.listsizesbox3d != null && GblVal.listsizesbox3d.Count != 0;
 					}
 					else if (listComponents.SelectedIndex == 3)
 					{
-						flag = GblVal.listsizescyl3d != null && GblVal.listsizescyl3d.Count != 0;
+						hasSizes = GblVal.listsizescyl3d != null && GblVal.listsizescyl3d.Count != 0;
 					}
 					else if (listComponents.SelectedIndex == 0)
 					{
-						flag = GblVal.listsizesbox3df != null && GblVal.listsizesbox3df.Count != 0;
+						hasSizes = GblVal.listsizesbox3df != null && GblVal.listsizesbox3df.Count != 0;
 					}
 					else if (listComponents.SelectedIndex == 1)
 					{
-						flag = GblVal.listsizescyl3df != null && GblVal.listsizescyl3df.Count != 0;
+						hasSizes = GblVal.listsizescyl3df != null && GblVal.listsizescyl3df.Count != 0;
 					}
 
-					if (flag)
+					if (hasSizes)
 					{
 						importToolStripMenuItem.Enabled = true;
 						exportToolStripMenuItem.Enabled = true;

@@ -90,8 +90,7 @@ namespace DalbeLor
             int no = comp.Count;
             // OrderBy builds a new list, so the shared GblVal list keeps its own order; the sort
             // is stable, so items with equal SequenceNumber keep their stored relative order.
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 // ItemString is colon-separated: part 0 is the size text, part 1 the justification
@@ -222,8 +221,7 @@ namespace DalbeLor
             int no = comp.Count;
             // Sorting a copy keeps the shared box list in its stored order; only the displayed
             // order follows SequenceNumber.
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 // Parts 0 and 1 are read by position, so an ItemString with a single part throws
@@ -256,8 +254,7 @@ namespace DalbeLor
                 }
                 else
                 {
-                    ListViewItem li = null;
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -286,8 +283,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizesbox3df;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -317,8 +313,7 @@ namespace DalbeLor
                 }
                 else
                 {
-                    ListViewItem li = null;
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -347,8 +342,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizescyl3d;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -379,8 +373,7 @@ namespace DalbeLor
                 }
                 else
                 {
-                    ListViewItem li = null;
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -409,8 +402,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizescyl3df;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -439,8 +431,7 @@ namespace DalbeLor
                 }
                 else
                 {
-                    ListViewItem li = null;
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -469,8 +460,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizespipe3d;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -501,8 +491,7 @@ namespace DalbeLor
                 }
                 else
                 {
-                    ListViewItem li = null;
-                    li = new ListViewItem(new[] { (listSizesC3DR.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3DR, itemstring, string.Empty, usertext), usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3DR.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3DR, itemstring, string.Empty, usertext), usertext });
 
                     li.Tag = id;
                     listSizesC3DR.Items.Add(li);
@@ -570,8 +559,7 @@ namespace DalbeLor
             }
             // Count and stable sort of a copy, as in LoadItems; the chosen list must not be null.
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -732,8 +720,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizesbox3d;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -782,8 +769,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizesbox3df;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
@@ -832,8 +818,7 @@ namespace DalbeLor
             }
             comp = GblVal.listsizescyl3d;
             int no = comp.Count;
-            List<ComponentItem> no_sort = comp.OrderBy(v => v.SequenceNumber).ToList();
-            comp = no_sort;
+            comp = comp.OrderBy(v => v.SequenceNumber).ToList();
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];

@@ -356,20 +356,20 @@ namespace DalbeLor
                     string deep = splStr[1].Contains(".") ? splStr[1].Trim().TrimEnd('0').TrimEnd('.') : splStr[1];
                     string wid = splStr[2].Contains(".") ? splStr[2].Trim().TrimEnd('0').TrimEnd('.') : splStr[2];
                     string assemble = hgt + "x" + deep + "x" + wid + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':').Last();
-                    iutility.ComponentItem item1 = new iutility.ComponentItem
+                    iutility.ComponentItem newItem = new iutility.ComponentItem
                     {
                         Dimension = hgt + "x" + deep + "x" + wid,
                         Position = lstsizes[i].Split(':')[1],
                         Beskrivning = lstsizes[i].Split(':').Last(),
                         ItemString = assemble
                     };
-                    var dt = iutility.GblVal.listsizesbox3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null || mod)
+                    var duplicate = iutility.GblVal.listsizesbox3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                    if (duplicate == null || mod)
                     {
                         // The sequence number is the 1-based position at append time, so a list
                         // that already holds three entries gives the new item 4.
-                        item1.SequenceNumber = iutility.GblVal.listsizesbox3d.Count + 1;
-                        iutility.GblVal.listsizesbox3d.Add(item1);
+                        newItem.SequenceNumber = iutility.GblVal.listsizesbox3d.Count + 1;
+                        iutility.GblVal.listsizesbox3d.Add(newItem);
                     }
                 }
             }
@@ -394,18 +394,18 @@ namespace DalbeLor
                     string deep = splStr[1].Contains(".") ? splStr[1].Trim().TrimEnd('0').TrimEnd('.') : splStr[1];
                     string wid = splStr[2].Contains(".") ? splStr[2].Trim().TrimEnd('0').TrimEnd('.') : splStr[2];
                     string assemble = hgt + "x" + deep + "x" + wid + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':').Last();
-                    iutility.ComponentItem item1 = new iutility.ComponentItem
+                    iutility.ComponentItem newItem = new iutility.ComponentItem
                     {
                         Dimension = hgt + "x" + deep + "x" + wid,
                         Position = lstsizes[i].Split(':')[1],
                         Beskrivning = lstsizes[i].Split(':').Last(),
                         ItemString = assemble
                     };
-                    var dt = iutility.GblVal.listsizesbox3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null || mod)
+                    var duplicate = iutility.GblVal.listsizesbox3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                    if (duplicate == null || mod)
                     {
-                        item1.SequenceNumber = iutility.GblVal.listsizesbox3df.Count + 1;
-                        iutility.GblVal.listsizesbox3df.Add(item1);
+                        newItem.SequenceNumber = iutility.GblVal.listsizesbox3df.Count + 1;
+                        iutility.GblVal.listsizesbox3df.Add(newItem);
                     }
                 }
             }
@@ -428,18 +428,18 @@ namespace DalbeLor
                     string outD = splStr[0].Contains(".") ? splStr[0].Trim().TrimEnd('0').TrimEnd('.') : splStr[0];
                     string inD = splStr[1].Contains(".") ? splStr[1].Trim().TrimEnd('0').TrimEnd('.') : splStr[1];
                     string assemble = outD + "x" + inD + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':').Last();
-                    iutility.ComponentItem item1 = new iutility.ComponentItem
+                    iutility.ComponentItem newItem = new iutility.ComponentItem
                     {
                         Dimension = outD + "x" + inD,
                         Position = lstsizes[i].Split(':')[1],
                         Beskrivning = lstsizes[i].Split(':').Last(),
                         ItemString = assemble
                     };
-                    var dt = iutility.GblVal.listsizescyl3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null || mod)
+                    var duplicate = iutility.GblVal.listsizescyl3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                    if (duplicate == null || mod)
                     {
-                        item1.SequenceNumber = iutility.GblVal.listsizescyl3d.Count + 1;
-                        iutility.GblVal.listsizescyl3d.Add(item1);
+                        newItem.SequenceNumber = iutility.GblVal.listsizescyl3d.Count + 1;
+                        iutility.GblVal.listsizescyl3d.Add(newItem);
                     }
                 }
             }
@@ -461,18 +461,18 @@ namespace DalbeLor
                     string outD = splStr[0].Contains(".") ? splStr[0].Trim().TrimEnd('0').TrimEnd('.') : splStr[0];
                     string inD = splStr[1].Contains(".") ? splStr[1].Trim().TrimEnd('0').TrimEnd('.') : splStr[1];
                     string assemble = outD + "x" + inD + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':').Last();
-                    iutility.ComponentItem item1 = new iutility.ComponentItem
+                    iutility.ComponentItem newItem = new iutility.ComponentItem
                     {
                         Dimension = outD + "x" + inD,
                         Position = lstsizes[i].Split(':')[1],
                         Beskrivning = lstsizes[i].Split(':').Last(),
                         ItemString = assemble
                     };
-                    var dt = iutility.GblVal.listsizescyl3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null || mod)
+                    var duplicate = iutility.GblVal.listsizescyl3df.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                    if (duplicate == null || mod)
                     {
-                        item1.SequenceNumber = iutility.GblVal.listsizescyl3df.Count + 1;
-                        iutility.GblVal.listsizescyl3df.Add(item1);
+                        newItem.SequenceNumber = iutility.GblVal.listsizescyl3df.Count + 1;
+                        iutility.GblVal.listsizescyl3df.Add(newItem);
                     }
                 }
             }
@@ -496,17 +496,17 @@ namespace DalbeLor
                     string spl = lstsizes[i].Split(':').First();
                     string wid = spl.Contains(".") ? spl.Trim().TrimEnd('0').TrimEnd('.') : spl;
                     string assemble = wid + ":" + lstsizes[i].Split(':').Last();
-                    iutility.ComponentItem item1 = new iutility.ComponentItem
+                    iutility.ComponentItem newItem = new iutility.ComponentItem
                     {
                         Dimension = wid,
                         Beskrivning = lstsizes[i].Split(':').Last(),
                         ItemString = assemble
                     };
-                    var dt = iutility.GblVal.listsizespipe3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                    if (dt == null || mod)
+                    var duplicate = iutility.GblVal.listsizespipe3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                    if (duplicate == null || mod)
                     {
-                        item1.SequenceNumber = iutility.GblVal.listsizespipe3d.Count + 1;
-                        iutility.GblVal.listsizespipe3d.Add(item1);
+                        newItem.SequenceNumber = iutility.GblVal.listsizespipe3d.Count + 1;
+                        iutility.GblVal.listsizespipe3d.Add(newItem);
                     }
                 }
             }
@@ -529,7 +529,7 @@ namespace DalbeLor
             int count = lstsizes.Count;
             for (int i = 0; i < count; i++)
             {
-                string mott = lstsizes[i].Split(':')[2];
+                string drawMode = lstsizes[i].Split(':')[2];
                 List<iutility.ComponentItem> lstSizes2d = null;
                 List<iutility.ComponentItem> lstSizes3d = null;
                 if (type.ToLower() == "stege")
@@ -571,7 +571,7 @@ namespace DalbeLor
                     // For FBK the 3D list is picked only when the mode is "3d", and its typ2 test
                     // reads the description in field 4. The other families get their 3D list
                     // whatever the mode.
-                    if (mott.ToLower() == "3d")
+                    if (drawMode.ToLower() == "3d")
                     {
                         if (typ2 || lstsizes[i].Split(':')[4].ToLower().Contains("typ2"))
                             lstSizes3d = iutility.GblVal.listsizesfbk3dtyp2;
@@ -583,7 +583,7 @@ namespace DalbeLor
 
                 // Any mode other than "2d", including "3D" in capitals and unknown values, takes
                 // the 3D branch.
-                if (mott.ToLower() == "2d")
+                if (drawMode.ToLower() == "2d")
                 {
                     // Checks the raw string first. The normalised string is checked again below,
                     // since trimming can turn a new-looking string into one already stored.
@@ -618,7 +618,7 @@ namespace DalbeLor
                             assemble = id + " - " + od + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':')[2] + ":" + lstsizes[i].Split(':')[3];
                         }
 
-                        iutility.ComponentItem item1 = new iutility.ComponentItem
+                        iutility.ComponentItem newItem = new iutility.ComponentItem
                         {
                             Dimension = (type.ToLower() == "fbk") ? id : id + " - " + od,
                             Alignment = lstsizes[i].Split(':')[1],
@@ -626,11 +626,11 @@ namespace DalbeLor
                             Beskrivning = lstsizes[i].Split(':')[3],
                             ItemString = assemble
                         };
-                        var dt = lstSizes2d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                        if (dt == null || mod)
+                        var duplicate = lstSizes2d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                        if (duplicate == null || mod)
                         {
-                            item1.SequenceNumber = lstSizes2d.Count + 1;
-                            lstSizes2d.Add(item1);
+                            newItem.SequenceNumber = lstSizes2d.Count + 1;
+                            lstSizes2d.Add(newItem);
                         }
                     }
                 }
@@ -670,10 +670,10 @@ namespace DalbeLor
                             assemble = hgt + "x" + widd + " - " + wid + ":" + lstsizes[i].Split(':')[1] + ":" + lstsizes[i].Split(':')[2] + ":" + lstsizes[i].Split(':')[3] + ":" + lstsizes[i].Split(':')[4];
 
                         }
-                        // The duplicate lookup on the normalised string runs before item1 is
+                        // The duplicate lookup on the normalised string runs before newItem is
                         // built, and the item is added only when the lookup found nothing.
-                        iutility.ComponentItem itemX = lstSizes3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
-                        iutility.ComponentItem item1 = new iutility.ComponentItem
+                        iutility.ComponentItem duplicate = lstSizes3d.Where(item => item.ItemString.ToLower() == assemble.ToLower()).FirstOrDefault();
+                        iutility.ComponentItem newItem = new iutility.ComponentItem
                         {
                             Dimension = (type.ToLower() == "fbk") ? hgt + "x" + widd : hgt + "x" + widd + " - " + wid,
                             Alignment = lstsizes[i].Split(':')[1],
@@ -682,19 +682,19 @@ namespace DalbeLor
                             Beskrivning = lstsizes[i].Split(':')[4],
                             ItemString = assemble
                         };
-                        if (itemX == null || mod)
+                        if (duplicate == null || mod)
                         {
                             // Numbering is per target list, so the 2D and 3D lists and the two FBK
                             // variants count independently.
-                            item1.SequenceNumber = lstSizes3d.Count + 1;
+                            newItem.SequenceNumber = lstSizes3d.Count + 1;
 
-                            lstSizes3d.Add(item1);
+                            lstSizes3d.Add(newItem);
                         }
                     }
                 }
                 // Stores the list back in the GblVal field it was read from, chosen by the same
                 // type, mode and typ2 tests. Add has already changed the list object in place.
-                if (mott.ToLower() == "2d")
+                if (drawMode.ToLower() == "2d")
                 {
                     if (type.ToLower() == "stege")
                     {
