@@ -48,10 +48,9 @@ namespace DalbeLor
             // OrderBy is stable, so items with equal SequenceNumber keep their stored order. The
             // number column shows the sorted position, not SequenceNumber: sequence numbers 5, 2,
             // 9 give rows 1, 2, 3 holding the items numbered 2, 5, 9.
-            List<ComponentItem> sortedItems = (from v in items
-                                               orderby v.SequenceNumber
-                                               select v).ToList<ComponentItem>();
-            items = sortedItems;
+            items = (from v in items
+                     orderby v.SequenceNumber
+                     select v).ToList();
             for (int i = 0; i < count; i++)
             {
                 // Example: "200x100:60:A" gives name "200x100", middlePart "60" and lastPart "A".
@@ -60,7 +59,7 @@ namespace DalbeLor
                 string name = items[i].ItemString.Split(new char[] { ':' })[0];
                 string lastPart = string.Empty;
                 string middlePart = items[i].ItemString.Split(new char[] { ':' })[1];
-                lastPart = items[i].ItemString.Split(new char[] { ':' }).Last<string>();
+                lastPart = items[i].ItemString.Split(new char[] { ':' }).Last();
                 Guid id = items[i].Id;
                 bool exists = false;
                 int j = 0;
@@ -78,11 +77,10 @@ namespace DalbeLor
                     }
                     break;
                 }
-                ListViewItem listViewItem = null;
                 // Columns are the running number, the name with the suffix GetNumberOfItems
                 // returns for this list and these parts, then middlePart and lastPart. Items.Count
                 // is read before Add, so the first row gets 1, the next 2, and so on.
-                listViewItem = new ListViewItem(new string[] { (this.listSizesC3D.Items.Count + 1).ToString(), name + this.GetNumberOfItems(this.listSizesC3D, name, middlePart, lastPart), middlePart, lastPart })
+                ListViewItem listViewItem = new ListViewItem(new string[] { (this.listSizesC3D.Items.Count + 1).ToString(), name + this.GetNumberOfItems(this.listSizesC3D, name, middlePart, lastPart), middlePart, lastPart })
                 {
                     // Tag keeps the item's Guid with the row, because none of the visible column
                     // text carries it.
@@ -113,17 +111,15 @@ namespace DalbeLor
             }
             items = iutility.GblVal.listsizespipe3d;
             int count = items.Count;
-            List<ComponentItem> sortedItems = (from v in items
-                                               orderby v.SequenceNumber
-                                               select v).ToList<ComponentItem>();
-            items = sortedItems;
+            items = (from v in items
+                     orderby v.SequenceNumber
+                     select v).ToList();
             for (int i = 0; i < count; i++)
             {
                 // Example: "50:PVC" gives name "50" and lastPart "PVC". A string with no colon
                 // puts the whole string in both, so no pipe item can make the split throw.
                 string name = items[i].ItemString.Split(new char[] { ':' })[0];
-                string lastPart = string.Empty;
-                lastPart = items[i].ItemString.Split(new char[] { ':' }).Last<string>();
+                string lastPart = items[i].ItemString.Split(new char[] { ':' }).Last();
                 Guid id = items[i].Id;
                 bool exists = false;
                 int j = 0;
@@ -141,11 +137,10 @@ namespace DalbeLor
                     }
                     break;
                 }
-                ListViewItem listViewItem = null;
                 // GetNumberOfItems gets an empty middle part here, since pipe rows have no middle
                 // column. The row is the running number, the name with its suffix, and lastPart,
                 // with the Guid in Tag.
-                listViewItem = new ListViewItem(new string[] { (this.listSizesC3DR.Items.Count + 1).ToString(), name + this.GetNumberOfItems(this.listSizesC3DR, name, string.Empty, lastPart), lastPart })
+                ListViewItem listViewItem = new ListViewItem(new string[] { (this.listSizesC3DR.Items.Count + 1).ToString(), name + this.GetNumberOfItems(this.listSizesC3DR, name, string.Empty, lastPart), lastPart })
                 {
                     Tag = id
                 };

@@ -244,10 +244,9 @@ namespace DalbeLor
                 }
                 if (!exists)
                 {
-                    ListViewItem li = null;
                     // The column order matches indexes 2 and 3 that GetNumberOfItems compares, so
                     // the suffix counts repeats of size, justification and user text together.
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -303,10 +302,9 @@ namespace DalbeLor
                 }
                 if (!exists)
                 {
-                    ListViewItem li = null;
                     // The suffix depends on rows added earlier in this pass, so the SequenceNumber
                     // order decides which of several equal entries stays unsuffixed.
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -363,10 +361,9 @@ namespace DalbeLor
                 }
                 if (!exists)
                 {
-                    ListViewItem li = null;
                     // Row number is the current row count plus one, so numbering restarts at 1
                     // after each clear.
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -421,10 +418,9 @@ namespace DalbeLor
                 }
                 if (!exists)
                 {
-                    ListViewItem li = null;
                     // GetNumberOfItems compares justification and user text as well as size, so
                     // equal sizes with different justification each start without a suffix.
-                    li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                     li.Tag = id;
                     listSizesC3D.Items.Add(li);
@@ -464,10 +460,9 @@ namespace DalbeLor
             for (int i = 0; i < no; i++)
             {
                 string itemstring = comp[i].ItemString.Split(':')[0];
-                string usertext = string.Empty;
                 // Pipe items have no justification column; the user text is the last part, so a
                 // one-part "X" shows "X" as its own user text and "X:a:b" shows "b".
-                usertext = comp[i].ItemString.Split(':').Last();
+                string usertext = comp[i].ItemString.Split(':').Last();
                 Guid id = comp[i].Id;
                 bool exists = false;
                 for (int k = 0; k < listSizesC3DR.Items.Count; k++)
@@ -480,11 +475,10 @@ namespace DalbeLor
                 }
                 if (!exists)
                 {
-                    ListViewItem li = null;
                     // An empty justification sends GetNumberOfItems into its branch that looks at
                     // subitem count; these three-column rows are then matched on column 2, where
                     // the user text sits.
-                    li = new ListViewItem(new[] { (listSizesC3DR.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3DR, itemstring, string.Empty, usertext), usertext });
+                    ListViewItem li = new ListViewItem(new[] { (listSizesC3DR.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3DR, itemstring, string.Empty, usertext), usertext });
 
                     li.Tag = id;
                     listSizesC3DR.Items.Add(li);
@@ -740,10 +734,9 @@ namespace DalbeLor
                 }
                 
 
-                ListViewItem li = null;
                 // The suffix is counted before Add, so the first of several equal box entries
                 // stays plain and later ones are numbered.
-                li = new ListViewItem(new[] {(listSizesC3D.Items.Count+1).ToString(), itemstring + GetNumberOfItems(listSizesC3D,itemstring,justification, usertext), justification, usertext});
+                ListViewItem li = new ListViewItem(new[] {(listSizesC3D.Items.Count+1).ToString(), itemstring + GetNumberOfItems(listSizesC3D,itemstring,justification, usertext), justification, usertext});
 
 
 
@@ -789,10 +782,9 @@ namespace DalbeLor
                 }
 
 
-                ListViewItem li = null;
                 // Rows are numbered in sorted order, starting again at 1 because the view was
                 // cleared first.
-                li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
 
 
@@ -837,10 +829,9 @@ namespace DalbeLor
                     }
                 }
                 
-                ListViewItem li = null;
                 // Counting runs before Add, so a repeat of size, justification and user text gets
                 // " (n)", where n is the GetNumberOfItems count of earlier matching rows.
-                li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
+                ListViewItem li = new ListViewItem(new[] { (listSizesC3D.Items.Count + 1).ToString(), itemstring + GetNumberOfItems(listSizesC3D, itemstring, justification, usertext), justification, usertext });
 
                 
                 
