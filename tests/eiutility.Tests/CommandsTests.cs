@@ -48,7 +48,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J1_Initialize_reads_configPath_and_fills_the_lists_from_components_xml()
+        public void Initialize_reads_configPath_and_fills_the_lists_from_components_xml()
         {
             WriteComponents("<Component3DList><Components>" +
                 "<Component3D><ComponentType>stege</ComponentType><Drawmode>2d</Drawmode><List><string>300 - 50:Center:2D:a</string></List></Component3D>" +
@@ -81,7 +81,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J2_Terminate_writes_all_fifteen_lists_so_the_next_load_brings_them_back()
+        public void Terminate_writes_all_fifteen_lists_so_the_next_load_brings_them_back()
         {
             // AutoCAD calls Terminate once, on quit, so a host process of its own runs to QUIT.
             File.Delete(Path.Combine(f.DataDir, "components.xml"));
@@ -95,7 +95,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J3_C3D_shows_six_palettes_docked_left()
+        public void C3D_shows_six_palettes_docked_left()
         {
             f.Host.Run("C3D");
             Assert.Equal(new[] { "Stege", "Ränna", "Trådstege", "FBK", "Rör", "ELdetaljer" }, Ui.PalSet.Cast<Palette>().Select(p => p.Name));
@@ -118,7 +118,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J4_activating_a_palette_reloads_its_list()
+        public void activating_a_palette_reloads_its_list()
         {
             TypeViewerForm ranna = f.Palette("RannaPalette");
             GblVal.listsizesranna2d.Add(new ComponentItem { ItemString = "200 - 60:Center:2D:ny" });
@@ -127,7 +127,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J5_addLadderSize_normalises_into_the_2D_and_3D_lists_without_duplicates()
+        public void addLadderSize_normalises_into_the_2D_and_3D_lists_without_duplicates()
         {
             f.Host.OnUi(() => Ui.Get<RadioButton>(f.Palette("LadderPalette"), "radioButton2D").Checked = true);
             f.Host.Run("(addLadderSize \"300.0 - 50:Center:2D:a\" \"60x200.0 - 3000.00:Vänster:3D:Överkant:b\")");
@@ -151,7 +151,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J6_component_sizes_go_to_their_list_and_the_palette_switches_to_that_kind()
+        public void component_sizes_go_to_their_list_and_the_palette_switches_to_that_kind()
         {
             TypeViewerForm el = f.Palette("ElcomponentsPalette");
             f.Host.Run("(addBoxSize \"600.0x400x200.50:Center:låda\")");
@@ -168,7 +168,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J7_addpipeSize_fills_the_Ror_palette()
+        public void addpipeSize_fills_the_Ror_palette()
         {
             f.Host.Run("(addpipeSize \"32.00:PVC\" \"40\")");
             Assert.Equal(new[] { "32:PVC", "40:40" }, Ui.Strings(GblVal.listsizespipe3d));
@@ -176,7 +176,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J8_netdrawpipe_sweeps_a_circle_along_the_curve_or_returns_1()
+        public void netdrawpipe_sweeps_a_circle_along_the_curve_or_returns_1()
         {
             f.Host.Run("LINE 0,0 10,0");
             string result = null;
@@ -189,7 +189,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J9_ExtrudeCircleAlongPath_asks_for_the_path_and_the_radius()
+        public void ExtrudeCircleAlongPath_asks_for_the_path_and_the_radius()
         {
             f.Host.Run("PLINE 0,0 5,0 5,5");
             f.Host.Input.Enqueue("last");
@@ -202,7 +202,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J10_addBlock_finds_the_block_in_Toolbars_xml_or_says_it_is_missing()
+        public void addBlock_finds_the_block_in_Toolbars_xml_or_says_it_is_missing()
         {
             f.Host.Run("INSERT EL_STEGE 0,0");
             f.Host.Input.Enqueue("last");
@@ -215,7 +215,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J11_cable_lengths_go_to_lisp_after_LINE_and_the_flag_goes_back_to_0()
+        public void cable_lengths_go_to_lisp_after_LINE_and_the_flag_goes_back_to_0()
         {
             f.Host.Run("NEW");
             f.Host.Run("CLAYER K1");
@@ -244,7 +244,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J12_point_monitor_copies_snapped_points_only_during_the_listed_lisp_commands()
+        public void point_monitor_copies_snapped_points_only_during_the_listed_lisp_commands()
         {
             f.Host.Run("NEW");
             f.Host.Run("LINE 0,0 10,0");

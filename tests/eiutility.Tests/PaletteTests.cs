@@ -40,7 +40,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J13_the_list_shows_the_chosen_mode_with_its_picture_and_numbered_repeats()
+        public void the_list_shows_the_chosen_mode_with_its_picture_and_numbered_repeats()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a", "60x200 - 3000:Vänster:3D:Överkant:b");
             Assert.Equal(new[] { "300 - 50|Center|a" }, f.Rows(ladder.List("listSizes")));
@@ -75,7 +75,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J14_add_manually_adds_the_normalised_entry_once()
+        public void add_manually_adds_the_normalised_entry_once()
         {
             TypeViewerForm ladder = Ladder();
             Action<Form> fill = form =>
@@ -150,7 +150,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J15_add_from_model_queues_the_kinds_pick_call()
+        public void add_from_model_queues_the_kinds_pick_call()
         {
             f.Click(Show("LadderPalette"), "toolStripMenuItemAddFromDrawing");
             TypeViewerForm fbk = Show("FBKPalette");
@@ -164,7 +164,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J16_modify_changes_the_selected_entry_and_save_as_new_adds_a_copy()
+        public void modify_changes_the_selected_entry_and_save_as_new_adds_a_copy()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a");
             ListView list = ladder.List("listSizes");
@@ -205,7 +205,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J17_delete_removes_the_checked_rows_after_yes_only()
+        public void delete_removes_the_checked_rows_after_yes_only()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a", "400 - 50:Center:2D:b");
             ListView list = ladder.List("listSizes");
@@ -224,7 +224,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J18_insert_queues_the_lisp_call_of_the_selected_row()
+        public void insert_queues_the_lisp_call_of_the_selected_row()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a");
             GblVal.listsizes2d.Add(new ComponentItem { ItemString = "300 - 50:Center:2D:a" });
@@ -265,7 +265,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J19_export_writes_the_chosen_kinds_to_one_file()
+        public void export_writes_the_chosen_kinds_to_one_file()
         {
             f.Host.Run("(addLadderSize \"300 - 50:Center:2D:a\")");
             f.Host.Run("(addpipeSize \"32:PVC\")");
@@ -284,7 +284,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J20_import_adds_with_yes_and_adds_repeats_with_no()
+        public void import_adds_with_yes_and_adds_repeats_with_no()
         {
             string file = Path.Combine(f.DataDir, "import-" + Guid.NewGuid().ToString("N") + ".xml");
             File.WriteAllText(file, "<Component3DList><Components>" +
@@ -314,7 +314,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J21_valj_checks_all_none_and_inverts()
+        public void valj_checks_all_none_and_inverts()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a", "400 - 50:Center:2D:b");
             ListView list = ladder.List("listSizes");
@@ -329,7 +329,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J22_sorting_by_a_column_keeps_the_shown_order_in_SequenceNumber()
+        public void sorting_by_a_column_keeps_the_shown_order_in_SequenceNumber()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a", "1000 - 50:Center:2D:b", "60 - 50:Center:2D:c");
             ListView list = ladder.List("listSizes");
@@ -344,7 +344,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J23_dragging_a_row_keeps_the_new_order_in_SequenceNumber()
+        public void dragging_a_row_keeps_the_new_order_in_SequenceNumber()
         {
             TypeViewerForm ladder = Ladder("300 - 50:Center:2D:a", "400 - 50:Center:2D:b", "500 - 50:Center:2D:c");
             ListView list = ladder.List("listSizes");
@@ -371,7 +371,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J24_right_click_enables_the_menu_as_the_rows_allow()
+        public void right_click_enables_the_menu_as_the_rows_allow()
         {
             TypeViewerForm ladder = Ladder();
             ListView list = ladder.List("listSizes");
@@ -395,7 +395,7 @@ namespace eiutility.Tests
         }
 
         [Fact]
-        public void J25_getInstance_builds_one_palette_per_caption()
+        public void getInstance_builds_one_palette_per_caption()
         {
             TypeViewerForm stege = f.Host.OnUi(() => TypeViewerForm.getInstanceStege());
             Assert.Same(stege, f.Host.OnUi(() => TypeViewerForm.getInstanceStege()));
