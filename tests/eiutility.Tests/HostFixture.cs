@@ -29,6 +29,8 @@ namespace eiutility.Tests
         {
             string dll = typeof(Commands).Assembly.Location;
             Directory.CreateDirectory(DataDir);
+            // Mono's save dialog starts on the desktop, which a bare machine lacks.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             System.IO.File.Copy(Path.Combine(Path.GetDirectoryName(dll), "data", "Toolbars.xml"), Path.Combine(DataDir, "Toolbars.xml"));
             System.IO.File.WriteAllText(dll.Replace("eiutility.dll", "ixderoelui.dll.config"),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings><add key=\"configPath\" value=\"" + DataDir + "\" /></appSettings></configuration>");
@@ -112,7 +114,8 @@ namespace eiutility.Tests
 
         public static TypeViewerForm Palette(this HostFixture f, string field)
         {
-            if (Get<TypeViewerForm>(f.Commands, field) == null) f.Host.Run("C3D");
+            // A user works in the palettes that C3D shows.
+            if (Get<TypeViewerForm>(f.Commands, field) == null || !PalSet.Visible) f.Host.Run("C3D");
             return Get<TypeViewerForm>(f.Commands, field);
         }
 

@@ -176,12 +176,14 @@ namespace eiutility.Tests
                 form.Control<TextBox>("txtLadderUserText").Text = "ny";
                 form.DialogResult = DialogResult.OK;
             });
+            f.RightClick(list);
             f.Click(ladder, "toolStripMenuItemModify");
             Assert.Equal("ny", GblVal.listsizes2d.Single().Beskrivning);
             Assert.Equal("300 - 50:Center:2D:ny", GblVal.listsizes2d.Single().ItemString);
 
             f.Select(list, 0);
             f.Answer(f.Box(DialogResult.Retry));
+            f.RightClick(list);
             f.Click(ladder, "toolStripMenuItemModify");
             Assert.Equal(new[] { "300 - 50|Center|ny", "300 - 50 (1)|Center|ny" }, f.Rows(list));
         }
@@ -200,6 +202,7 @@ namespace eiutility.Tests
                 form.Control<TextBox>("txtBoxHeight").Text = "250.0";
                 form.DialogResult = DialogResult.OK;
             });
+            f.RightClick(list);
             f.Click(el, "toolStripMenuItemModify");
             Assert.Equal(new[] { "600x400x200:Center:a", "600x400x250:Center:a" }, Ui.Strings(GblVal.listsizesbox3d));
         }
@@ -232,6 +235,7 @@ namespace eiutility.Tests
             ListView list = ladder.List("listSizes");
             f.Host.TakeLog();
             f.Select(list, 1);
+            f.RightClick(list);
             f.Click(ladder, "executeToolStripMenuItem");
             Assert.Contains("[send] (c:EL_Stege_center_arg \"2D\" 300 50 0 nil \"a\") ", f.Host.TakeLog());
 
@@ -250,13 +254,16 @@ namespace eiutility.Tests
             Check(Ui.Get<RadioButton>(fbk, "radioTyp2"));
             Check(Ui.Get<RadioButton>(fbk, "radioButton3D"));
             f.Select(fbk.List("listSizes"), 0);
+            f.RightClick(fbk.List("listSizes"));
             f.Click(fbk, "executeToolStripMenuItem");
             TypeViewerForm pipe = Show("PipePalette");
             f.Select(pipe.List("listSizesC3DR"), 0);
+            f.RightClick(pipe.List("listSizesC3DR"));
             f.Click(pipe, "executeToolStripMenuItem");
             TypeViewerForm el = Show("ElcomponentsPalette");
             f.Host.OnUi(() => el.listComponents.SelectedIndex = 1);
             f.Select(el.List("listSizesC3D"), 0);
+            f.RightClick(el.List("listSizesC3D"));
             f.Click(el, "executeToolStripMenuItem");
             string log = f.Host.TakeLog();
             Assert.Contains("[send] (c:EL_FBK_Hoger_arg4 \"3D\" 60 1 100 \"Överkant\" \"typ2\") ", log);
