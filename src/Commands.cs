@@ -846,8 +846,7 @@ namespace DalbeLor
         [LispFunction("c:addBlock")]
         public void addblock(ResultBuffer rbfArgs)
         {
-            Editor ed;
-            ed = Application.DocumentManager.MdiActiveDocument.Editor;
+            Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
             PromptEntityOptions opts = new PromptEntityOptions(Environment.NewLine + "Select block reference from the drawing");
             opts.Message = Environment.NewLine + "Select block reference from the drawing";
             PromptEntityResult entres = null;
